@@ -17,14 +17,14 @@ class logger
 
         try
         {
-            Mutex Wl = Module1.du(Module1.LogMgdObjects);
+            Mutex Wl = Module1.GetTarget((hx*)Module1.LogMgdObjects);
             // The 60-second wait result is ignored, so the entry is written even if the mutex was
             // not obtained.
             Wl.WaitOne(60000, false);
             logged = true;
 
 
-            w = File.AppendText(Module1.dv(Module1.LogMgdObjects + 4));
+            w = File.AppendText(Module1.GetTarget((io*)(Module1.LogMgdObjects + 4)));
 
             w.Write("\r\nLog Entry : ");
             {

@@ -71,12 +71,12 @@ class ServerPorts
     public unsafe int ConvertMtoC(Byte[] mbuf, sbyte** cbuf, int length)
     {
         // One extra byte is allocated for a trailing zero, so the copy can be read as a C string.
-        sbyte* ptr = (sbyte*)Module1.fy((uint)length + 1);
+        sbyte* ptr = (sbyte*)Module1.@new((uint)length + 1);
 
         IntPtr intptr = (IntPtr)ptr;
         Marshal.Copy(mbuf, 0, intptr, length);
         *(ptr + length) = (sbyte)0;
-        *(int*)cbuf = (int)ptr;
+        *cbuf = ptr;
 
         return length;
     }

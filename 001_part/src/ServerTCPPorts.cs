@@ -27,7 +27,7 @@ class ServerTCPPorts
 
 
         // RX_msg holds 1024 bytes from Module1.fy, smaller than the 1044-byte managed buffers.
-        sbyte* ptr = (sbyte*)Module1.fy(1024);
+        sbyte* ptr = (sbyte*)Module1.@new(1024);
 
         RX_msg = ptr;
         m_Window = Window;

@@ -54,457 +54,457 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static int LockCount;
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint strlen(sbyte* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool IntLess(int* p0, int* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool IosGood(std.ios_base* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int IosFlags(std.ios_base* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int IosPrecision(std.ios_base* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int IosPrecision(std.ios_base* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.strstreambuf* StrstreambufConstruct(std.strstreambuf* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void StrstreambufDestroy(std.strstreambuf* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* StrstreambufStr(std.strstreambuf* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.DeprecatedSerialPort* DeprecatedSerialPortConstruct(mpl.DeprecatedSerialPort* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void DeprecatedSerialPortDestroy(mpl.DeprecatedSerialPort* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void StringStreamDestroy(std.bc* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringConstruct(std.az* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringConstruct(std.az* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringConstruct(std.az* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void StringDestroy(std.az* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringAssign(std.az* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringFill(std.az* p0, uint p1, sbyte p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void StringClear(std.az* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* StringAt(std.az* p0, uint p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* StringCStr(std.az* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint StringLength(std.az* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint StringSize(std.az* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool StringEmpty(std.az* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint StringFindChar(std.az* p0, sbyte p1, uint p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringSubstr(std.az* p0, std.az* p1, uint p2, uint p3);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int StringCompare(std.az* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int StringCompare(std.az* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bb* WStringConstruct(std.bb* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void WStringDestroy(std.bb* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bb* WStringAssign(std.bb* p0, std.bb* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bb* WStringAssign(std.bb* p0, char* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bb* WStringAppend(std.bb* p0, char* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bb* WStringAppend(std.bb* p0, uint p1, [MarshalAs(UnmanagedType.U2)] char p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void WStringClear(std.bb* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint WStringSize(std.bb* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void BasicIosDestroy(std.be* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void BasicIosClear(std.be* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bd* BasicIosRdbuf(std.be* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.be* BasicIosConstruct(std.be* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamConstruct(std.ba* p0, std.bd* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void OStreamDestroy(std.ba* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamFlush(std.ba* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bc* StringStreamConstruct(std.bc* p0, int p1, int p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringStreamStr(std.bc* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int StreamBufPutChar(std.bd* p0, sbyte p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void StreamBufLock(std.bd* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte BasicIosFill(std.be* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void StreamBufUnlock(std.bd* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* BasicIosTie(std.be* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void OStreamOsfx(std.ba* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int StreamBufPutN(std.bd* p0, sbyte* p1, int p2);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* @new(uint p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxQueryExceptionSize();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxDetectRethrow(void* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void delete(void* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ScanFormatted(sbyte* p0, sbyte** p1, sbyte* p2);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void WriteMessage(sbyte* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void WriteErrorMessage(sbyte* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void free(void* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void Sleep(uint p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool UncaughtException();
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.exception* ExceptionConstruct(std.exception* p0, std.exception* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ExceptionDestroy(std.exception* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWriteString(std.ba* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ProjectorConnectionPrintSelf(mpl.ProjectorConnection* p0, std.ba* p1, mpl.Indent p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.ProjectorConnection* ProjectorConnectionConstruct(mpl.ProjectorConnection* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ProjectorConnectionDestroy(mpl.ProjectorConnection* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool IosFail(std.ios_base* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.Object* ObjectConstruct(mpl.Object* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void FileStreamDestroy(std.cz* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.cz* FileStreamConstruct(std.cz* p0, sbyte* p1, int p2, int p3, int p4);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void FileStreamClose(std.cz* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* strrchr(sbyte* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ObjectPrintSelf(mpl.Object* p0, std.ba* p1, mpl.Indent p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ObjectDestroy(mpl.Object* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int GetErrorMessage(int p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int @remove(sbyte* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int system(sbyte* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int _access(sbyte* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void HardwareObjectSetName(mpl.HardwareObject* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* HardwareObjectGetName(mpl.HardwareObject* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, uint p1);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint timeGetTime();
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* GetBuildString();
@@ -513,382 +513,382 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* AllocateMemory(uint p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* NumberToString(std.az* p0, int* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.InterfaceToCameraServer* InterfaceToCameraServerConstruct(mpl.InterfaceToCameraServer* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void InterfaceToCameraServerDestroy(mpl.InterfaceToCameraServer* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _invalid_parameter_noinfo();
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.exception* ExceptionConstruct(std.exception* p0, sbyte** p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.exception* ExceptionConstruct(std.exception* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.locale.id* LocaleIdConstruct(std.locale.id* p0, uint p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RemoteDisplayInterfaceInitialize(mpl.RemoteDisplayInterface* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void RemoteDisplayInterfacePrintSelf(mpl.RemoteDisplayInterface* p0, std.ba* p1, mpl.Indent p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.RemoteDisplayInterface* RemoteDisplayInterfaceConstruct(mpl.RemoteDisplayInterface* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void RemoteDisplayInterfaceDestroy(mpl.RemoteDisplayInterface* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringAssign(std.az* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringAppend(std.az* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringAppend(std.az* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint StringFind(std.az* p0, std.az* p1, uint p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bb* WStringConstruct(std.bb* p0, char* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bb* WStringConstruct(std.bb* p0, std.bb* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern char* WStringCStr(std.bb* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWriteUnsigned(std.ba* p0, uint p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, void* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int TlsFree(uint p0);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegCloseKey(HKEY__* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint TlsAlloc();
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int WSAStartup(ushort p0, WSAData* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern HINSTANCE__* LoadLibraryA(sbyte* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint GetLastError();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ScanFormatted(sbyte* p0, bool* p1, bool* p2, bool* p3, bool* p4);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ScanFormatted(sbyte* p0, int* p1, int* p2, int* p3, int* p4);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void SerializeImage(std.az* p0, mpl.ep* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.Indent* IndentGetNextIndent(mpl.Indent* p0, mpl.Indent* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void LogMessage(sbyte* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWriteIndent(std.ba* p0, mpl.Indent* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* GetVersionString();
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int WSACleanup();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern boost.system.error_category* SystemCategory();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern boost.system.error_category* GenericCategory();
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2, uint* p3, byte* p4, uint* p5);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CommunicationBaseOpen(mpl.CommunicationBase* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int TCPCommunicationSetParameter(mpl.TCPCommunication* p0, std.az* p1, std.az* p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SerialPortCommunicationSetParameter(mpl.SerialPortCommunication* p0, std.az* p1, std.az* p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void SerialPortCommunicationPrintSelf(mpl.SerialPortCommunication* p0, std.ba* p1, mpl.Indent p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SerialPortCommunicationOpen(mpl.SerialPortCommunication* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.SerialPortCommunication* SerialPortCommunicationConstruct(mpl.SerialPortCommunication* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void SerialPortCommunicationDestroy(mpl.SerialPortCommunication* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int TCPCommunicationOpen(mpl.TCPCommunication* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.TCPCommunication* TCPCommunicationConstruct(mpl.TCPCommunication* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void TCPCommunicationDestroy(mpl.TCPCommunication* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CommunicationBaseRead(mpl.CommunicationBase* p0, int* p1, std.az* p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void CommunicationBaseSetReadTimeout(mpl.CommunicationBase* p0, int* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringConstruct(std.az* p0, std.az* p1, uint p2, uint p3);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint StringFind(std.az* p0, sbyte* p1, uint p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWriteSigned(std.ba* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.StdCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint htonl(uint p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int clock();
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* StringConstAt(std.az* p0, uint p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void mplLock(int* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void exit(int p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* IosToPointer(std.ios_base* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int IosSetf(std.ios_base* p0, int p1, int p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, float p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void TCPCommunicationPrintSelf(mpl.TCPCommunication* p0, std.ba* p1, mpl.Indent p2);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringConcat(std.az* p0, sbyte* p1, std.az* p2);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringConcat(std.az* p0, std.az* p1, std.az* p2);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.ii* SetPrecision(std.ii* p0, int p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void CommunicationBaseSetWriteTimeout(mpl.CommunicationBase* p0, int* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CommunicationBaseClose(mpl.CommunicationBase* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int CommunicationBaseFlush(mpl.CommunicationBase* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* StringConcat(std.az* p0, std.az* p1, sbyte* p2);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern mpl.SpawnThread* SpawnThreadNew();
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void OStringStreamDestroy(std.bg* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.bg* OStringStreamConstruct(std.bg* p0, int p1, int p2);
 
-	[DllImport("", CallingConvention=CallingConvention.ThisCall, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.az* OStringStreamStr(std.bg* p0, std.az* p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int ScanFormatted(sbyte* p0, float* p1, float* p2, float* p3, float* p4);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void SerializeImage(sbyte** p0, int* p1, mpl.ep* p2);
@@ -897,7 +897,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _getFiberPtrId();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _amsg_exit(int p0);
@@ -906,57 +906,57 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void __security_init_cookie();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ThrowModuleLoadException(string p0, System.Exception p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ThrowModuleLoadException(string p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ReportModuleFailure();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ThrowNestedModuleLoadException(System.Exception p0, System.Exception p1);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void RegisterModuleUninitializer(EventHandler p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _cexit();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void terminate();
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _encode_pointer(void* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _decode_pointer(void* p0);
 
-	[DllImport("", CallingConvention=CallingConvention.Cdecl, EntryPoint="", SetLastError=true)]
+	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _encoded_null();
@@ -2691,7 +2691,7 @@ internal partial class Module1
 
 	internal unsafe static AsyncCallback CreateAsyncCallback(delegate*<System.IAsyncResult, void> u)
 	{
-		return new AsyncCallback((object)null, (nint)u);
+		return new AsyncCallback(Result => u(Result));
 	}
 
 	internal unsafe static mpl.StringUtil* Assign(mpl.StringUtil* e, mpl.StringUtil* i)

@@ -68,7 +68,6 @@ static void Serve(int fd)
             out[29] = 1;
         }
         printf("F3Projector: operation %d id 0x%04X value %d\n", in[7], id, *value);
-        fflush(stdout);
         write(fd, out, sizeof out);
     }
 }
@@ -76,6 +75,7 @@ static void Serve(int fd)
 int main(void)
 {
     int one = 1, server = socket(AF_INET, SOCK_STREAM, 0);
+    setvbuf(stdout, NULL, _IOLBF, 0);
     struct sockaddr_in address = { .sin_family = AF_INET, .sin_port = htons(1025) };
     address.sin_addr.s_addr = htonl(INADDR_LOOPBACK);
     setsockopt(server, SOL_SOCKET, SO_REUSEADDR, &one, sizeof one);
@@ -85,7 +85,6 @@ int main(void)
         return 1;
     }
     printf("F3Projector: listening on localhost port 1025\n");
-    fflush(stdout);
     for (int client; (client = accept(server, NULL, NULL)) >= 0; close(client))
         Serve(client);
     return 0;

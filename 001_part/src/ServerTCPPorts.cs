@@ -26,7 +26,7 @@ class ServerTCPPorts
         sendmsg = new Byte[1044];
 
 
-        // RX_msg holds 1024 bytes from Module1.fy, smaller than the 1044-byte managed buffers.
+        // RX_msg holds 1024 bytes from Module1.@new, smaller than the 1044-byte managed buffers.
         sbyte* ptr = (sbyte*)Module1.@new(1024);
 
         RX_msg = ptr;

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Xunit;
-using Xunit.Abstractions;
 using Listener = TCP::TCPListener;
 
 /// <summary>

@@ -93,6 +93,21 @@ public unsafe class MplControlTests : IClassFixture<ModuleLog>
     }
 
     [Fact]
+    public void ACloseThatCannotGetTheMutexWithin40SecondsLeavesThePortAlone()
+    {
+        var server = new ServerTCPPorts(null, null, null);
+        var port = new ServerPorts { Single_Close = new Mutex(), mport = "camera 7", Generation = 7 };
+        var held = new ManualResetEvent(false);
+        var done = new ManualResetEvent(false);
+        new Thread(() => { port.Single_Close.WaitOne(); held.Set(); done.WaitOne(); port.Single_Close.ReleaseMutex(); }).Start();
+        held.WaitOne();
+
+        server.TCP_Close(port, 0);
+        Assert.True(port.open);
+        done.Set();
+    }
+
+    [Fact]
     public void LogAppendsADatedEntryAndWritesTheConsole()
     {
         logger.log("camera 2 calibrated", false);
@@ -102,6 +117,28 @@ public unsafe class MplControlTests : IClassFixture<ModuleLog>
         Assert.Contains(DateTime.Now.ToLongDateString(), entry);
         Assert.Contains("camera 2 calibrated", entry);
         Assert.Contains("camera 2 calibrated", m_Log.Console.ToString());
+    }
+
+    [Fact]
+    public void ALogFileThatCannotBeOpenedLeavesTheMutexFree()
+    {
+        Module1.SetTarget((io*)(Module1.LogMgdObjects + 4), Path.GetTempPath());
+        try
+        {
+            logger.log("camera 6 lost", false);
+        }
+        finally
+        {
+            Module1.SetTarget((io*)(Module1.LogMgdObjects + 4), m_Log.File);
+        }
+        Mutex mutex = Module1.GetTarget((hx*)Module1.LogMgdObjects);
+        Assert.True(System.Threading.Tasks.Task.Run(() => mutex.WaitOne(0) && ReleaseMutex(mutex)).Result);
+    }
+
+    static bool ReleaseMutex(Mutex mutex)
+    {
+        mutex.ReleaseMutex();
+        return true;
     }
 
     [Fact]

@@ -18,45 +18,53 @@ class logger
         try
         {
             Mutex Wl = Module1.GetTarget((hx*)Module1.LogMgdObjects);
-            // The 60-second wait result is ignored, so the entry is written even if the mutex was
-            // not obtained.
-            Wl.WaitOne(60000, false);
-            logged = true;
+            // The entry is written even if the mutex was not obtained within 60 seconds; it is
+            // released only if it was.
+            logged = Wl.WaitOne(60000, false);
 
-
-            w = File.AppendText(Module1.GetTarget((io*)(Module1.LogMgdObjects + 4)));
-
-            w.Write("\r\nLog Entry : ");
+            try
             {
-                DateTime logTime;
-                DateTime logDate = DateTime.Now;
-                logTime = DateTime.Now;
-                w.WriteLine("{0} {1}", logTime.ToLongTimeString(),
-                    logDate.ToLongDateString());
+                w = File.AppendText(Module1.GetTarget((io*)(Module1.LogMgdObjects + 4)));
+
+                w.Write("\r\nLog Entry : ");
+                {
+                    DateTime logTime;
+                    DateTime logDate = DateTime.Now;
+                    logTime = DateTime.Now;
+                    w.WriteLine("{0} {1}", logTime.ToLongTimeString(),
+                        logDate.ToLongDateString());
+                }
+
+                w.WriteLine(" ");
+                w.WriteLine("{0}", str);
+                w.WriteLine("-------------------------------");
+                w.Flush();
+                w.Close();
             }
-
-            w.WriteLine(" ");
-            w.WriteLine("{0}", str);
-            w.WriteLine("-------------------------------");
-            w.Flush();
-            w.Close();
-
-            // logged is always true by this point; an exception thrown before this leaves the
-            // mutex held.
-            if (logged == true)
+            finally
             {
-                Wl.ReleaseMutex();
-            }
-        
-            Console.WriteLine(str);
-            if (abort)
-            {
-                // Exits only after the entry is flushed and the mutex released.
-                Module1.exit(-1);
+                // Also when opening or writing the file threw: the mutex is released, then a
+                // stream left open is closed.
+                if (logged == true)
+                {
+                    Wl.ReleaseMutex();
+                }
+                if (w != null)
+                {
+                    w.Close();
+                }
             }
         }
         catch (Exception)
         {
+        }
+
+        // Echoed and, if asked, the process ended even when the entry could not be written.
+        Console.WriteLine(str);
+        if (abort)
+        {
+            // Exits only once the mutex is released and the file closed.
+            Module1.exit(-1);
         }
     }
 

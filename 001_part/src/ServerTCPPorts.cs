@@ -104,12 +104,12 @@ class ServerTCPPorts
         object[] p;
 
 
-        // Waits at most 40 seconds for the close mutex; the result is not checked, so the body
-        // runs even if the wait timed out.
-        wp.Single_Close.WaitOne(40000,false);
+        // Waits at most 40 seconds for the close mutex; if another close still holds it, this
+        // one does nothing.
+        bool owned = wp.Single_Close.WaitOne(40000,false);
         // A Generation of 0 closes unconditionally; any other value closes only if it still
         // matches the port's current generation, so a stale close request does nothing.
-        if ((Generation == 0) || (Generation == wp.Generation))
+        if (owned && ((Generation == 0) || (Generation == wp.Generation)))
         {
             try
             {
@@ -146,8 +146,11 @@ class ServerTCPPorts
                 logger.log(errstr, false);
             }
         }
-        // Released on every path, including after a logged exception.
-        wp.Single_Close.ReleaseMutex();
+        // Released on every path that obtained it, including after a logged exception.
+        if (owned)
+        {
+            wp.Single_Close.ReleaseMutex();
+        }
     }
 
 

@@ -43,7 +43,10 @@ namespace miriRia
 
 		public override void Draw(Graphics g)
 		{
-			g.DrawLine(new Pen(m_Color), m_X1, m_Y1, m_X2, m_Y2);
+			using (Pen pen = new Pen(m_Color))
+			{
+				g.DrawLine(pen, m_X1, m_Y1, m_X2, m_Y2);
+			}
 		}
 	}
 
@@ -620,12 +623,13 @@ namespace miriRia
 				m_opId = m_OPIDs.RedColorTemp;
 			}
 			/// <summary>
-			/// Sends the same request as SetGetColorTempRange, the RedColorTemp id with Descriptor.
+			/// A Descriptor request for the RedContrast id; the reply carries the range in min, max
+			/// and inc.
 			/// </summary>
 			public void SetGetContrastRange()
 			{
 				SetDescriptor();
-				m_opId = m_OPIDs.RedColorTemp;
+				m_opId = m_OPIDs.RedContrast;
 			}
 			public byte[] Serialize()
 			{
@@ -821,7 +825,11 @@ namespace miriRia
 
     		IPAddress ipAddress = ipHostInfo.AddressList[ 0 ];
 			m_EndIP = new IPEndPoint( ipAddress, m_iPort );
+			// A socket from an earlier Initialize, connected or not, is closed first.
+			if (m_socket != null) m_socket.Close();
 			m_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+			// A projector that has not answered within 10 seconds fails the request.
+			m_socket.ReceiveTimeout = 10000;
             m_socket.Connect(m_EndIP);
             return true;
 		}
@@ -832,9 +840,13 @@ namespace miriRia
 			m_socket.SendTo(messageout,m_EndIP);
 			byte[] message = new byte[256];
             
-			// The transaction is only 32 byte response is not immediate
-			while (m_socket.Available < 33)
+			// The transaction is only 32 byte response is not immediate; with no whole reply
+			// within the receive timeout the operation fails and returns 0.
+			for (int waited = 0; m_socket.Available < 33; waited += 100)
+			{
+				if (waited >= m_socket.ReceiveTimeout) return 0;
 				Thread.Sleep(100);
+			}
 
 			// Receive fills at most the 256-byte buffer; bytes past what DeSerialize reads are
 			// ignored.
@@ -850,7 +862,7 @@ namespace miriRia
 		#region Non Identity Methods
 		/// <summary>
 		/// Sends the text command as ASCII and blocks in Receive until some reply arrives, reading
-		/// up to 33 bytes.
+		/// up to 33 bytes; with no reply within the receive timeout, Receive throws.
 		/// </summary>
 		protected byte[] SendShortMessage(string shortmessage)
 		{

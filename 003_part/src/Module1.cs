@@ -1027,7 +1027,9 @@ internal partial class Module1
 	{
 		mpl.CrestronPassthroughSerialPort* ptr = (mpl.CrestronPassthroughSerialPort*)((nint)e + 76);
 		int num = 0;
-		if (0 < (int)StringSize((std.az*)ptr))
+		// At most limit - 1 bytes are copied, so the terminating zero stays inside the buffer.
+		int size = Math.Min((int)StringSize((std.az*)ptr), limit - 1);
+		if (0 < size)
 		{
 			do
 			{
@@ -1035,14 +1037,14 @@ internal partial class Module1
 				*(sbyte*)((nint)buffer + num) = *ptr2;
 				num++;
 			}
-			while (num < (int)StringSize((std.az*)ptr));
-			*(sbyte*)((int)StringSize((std.az*)ptr) + (nint)buffer) = 0;
+			while (num < size);
+			*(sbyte*)(size + (nint)buffer) = 0;
 		}
 		else
 		{
-			*(sbyte*)((int)StringSize((std.az*)ptr) + (nint)buffer) = 0;
+			*(sbyte*)(size + (nint)buffer) = 0;
 		}
-		return (int)StringSize((std.az*)ptr);
+		return size;
 	}
 
 	internal unsafe static int BytesAvailable(mpl.CrestronPassthroughSerialPort* e)
@@ -2760,7 +2762,14 @@ internal partial class Module1
 	{
 		try
 		{
-			GetTarget((ic*)((nint)e + 48)).Shutdown(SocketShutdown.Both);
+			try
+			{
+				GetTarget((ic*)((nint)e + 48)).Shutdown(SocketShutdown.Both);
+			}
+			catch (SocketException)
+			{
+				// A socket that is not connected cannot be shut down; it is closed all the same.
+			}
 			GetTarget((ic*)((nint)e + 48)).Close();
 			SetTarget((ic*)((nint)e + 48), null);
 		}

@@ -121,7 +121,7 @@ public class TcpListenerTests : IClassFixture<TcpListenerRun>
     [Fact]
     public void CalibrationRunsTheScriptWithTheWarpNumberAndReadsItsResult()
     {
-        Assert.Null(m_Run.Ask("SET_WARP_NUMBER 5", 2));
+        Assert.Equal("Success", Ask("SET_WARP_NUMBER 5"));
         Assert.Equal("Success", Ask("CALIBRATE"));
         Assert.Equal("Success", Ask("CALIBRATE_GEOMETRY"));
         Assert.Equal("Success", Ask("CALIBRATE_COLOR"));
@@ -185,6 +185,28 @@ public class TcpListenerTests : IClassFixture<TcpListenerRun>
         Assert.Equal("Failed", Ask("CALIBRATE"));
         File.Delete(Path.Combine(m_Hosts.Dei, "LastErrorMessage"));
         Assert.Equal("Success\nThe program aborted.", Ask("GET_LAST_ERROR"));
+    }
+
+    [Fact]
+    public void ClientsSendingAtOnceKeepTheirOwnLines()
+    {
+        using (var first = new TcpClient("127.0.0.1", m_Run.Port) { ReceiveTimeout = 20000 })
+        {
+            NetworkStream stream = first.GetStream();
+            byte[] bytes = Encoding.ASCII.GetBytes("<first>: DI");
+            stream.Write(bytes, 0, bytes.Length);
+            Thread.Sleep(1000);
+            Assert.Contains("film.wmv", Ask("DIR"));
+
+            stream.Write(new[] { (byte)'R', (byte)'\r' }, 0, 2);
+            var answer = new StringBuilder();
+            for (int b; (b = stream.ReadByte()) >= 0 && b != '\r';)
+                answer.Append((char)b);
+            Assert.Contains("film.wmv", answer.ToString());
+            bytes = Encoding.ASCII.GetBytes("<first>: QUIT\r");
+            stream.Write(bytes, 0, bytes.Length);
+            Thread.Sleep(600);
+        }
     }
 
     [Fact]

@@ -76,7 +76,7 @@ internal class Controller
 		
         if (m_Comparer.Compare( cmd, "BASE" ) == 0 )
         {
-            if (arg == null)
+            if (String.IsNullOrEmpty(arg))
 			{
                  answer = "Failure\n Base directory not specified";
              }
@@ -93,7 +93,8 @@ internal class Controller
         else if( m_Comparer.Compare( cmd, "DIR" ) == 0)
         {
 			string[] files = Directory.GetFiles(m_BaseDirectory);
-			
+			// An empty folder answers with an empty list.
+			answer = "";
 			foreach( string file in files )
 			{
 				answer = answer + file + " ";
@@ -355,6 +356,7 @@ internal class Controller
         messageData.cbData = file.Length + 1;
         messageData.lpData = data;
 		int iResult = SendMessage( hWnd.ToInt32(), WM_COPYDATA, 0, ref messageData);
+		Marshal.FreeHGlobal(data);
 		if( iResult == 0 )
 			return("Success");
 		else
@@ -430,6 +432,7 @@ internal class Controller
         messageData.cbData = file.Length + 1;
         messageData.lpData = data;
         SendMessage(intPtrFile.ToInt32(), WM_COPYDATA, 0, ref messageData);
+		Marshal.FreeHGlobal(data);
 		return("Success");
 	}
 
@@ -474,7 +477,7 @@ internal class Controller
     {
         m_WarpNumber = i;
         
-        string answer = null;
+        string answer = "Success";
         if( m_WarpNumber < 2 || m_WarpNumber > 9 )
         {
             answer = "Warp number is out of range.  Using default value 2";
@@ -486,7 +489,8 @@ internal class Controller
     private string RunCalibration(string args)
     {
 		QuitMoviePlayer();
-        string arg = "/C " + m_InformationDirectory + "..\\release\\ScalableJavaCalibration.bat " + args;
+        // The script's path is quoted, so a space in the information folder keeps it whole.
+        string arg = "/C \"" + m_InformationDirectory + "..\\release\\ScalableJavaCalibration.bat\" " + args;
 		
 		if( m_ActiveProcess != null )
 		{
@@ -754,6 +758,7 @@ internal class Controller
         messageData.cbData = 4;
         messageData.lpData = data;
 		SendMessage( hWnd.ToInt32(), WM_COPYDATA, 0, ref messageData );
+		Marshal.FreeHGlobal(data);
 			
 		return( Answer );
 	}
@@ -793,6 +798,7 @@ internal class Controller
         messageData.cbData = 4;
         messageData.lpData = data;
         SendMessage( hWnd.ToInt32(), WM_COPYDATA, 0, ref messageData );
+        Marshal.FreeHGlobal(data);
          
         return( Answer );
     }    

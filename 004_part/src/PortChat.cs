@@ -19,6 +19,8 @@ public class PortChat
     private static string _informationDirectory = "..\\DEI\\";
     private static string _configFile = "..\\DEI\\SerialListener.config";
     private static string _inputBuffer = null;
+    // Held while the received data is added to _inputBuffer or taken from it.
+    private static readonly object _inputLock = new object();
     private static string m_Name;
     private static System.Timers.Timer _timer = null;
     private static Controller _controller = null; 
@@ -51,7 +53,8 @@ public class PortChat
                 do
                 {
                     Console.Write("Read Configuration File (Y/n): ");
-                    answer = Console.ReadLine();
+                    // The end of standard input takes the default answer.
+                    answer = Console.ReadLine() ?? "";
                     if (answer.Length == 1)
                     {
                         if (answer[0] == 'n' || answer[0] == 'N')
@@ -87,7 +90,8 @@ public class PortChat
         while (_continue)
         {
             Console.Write("> ");
-            string message = Console.ReadLine();
+            // The end of standard input quits, as QUIT does.
+            string message = Console.ReadLine() ?? "quit";
             if (stringComparer.Equals("quit", message))
             {
                 _continue = false;
@@ -103,7 +107,10 @@ public class PortChat
     private static void _serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
 	{          
 		string data = _serialPort.ReadExisting();
-		_inputBuffer += data;
+		lock (_inputLock)
+		{
+			_inputBuffer += data;
+		}
 		if( _timer != null)
 		{
 			_timer.Stop();
@@ -118,22 +125,26 @@ public class PortChat
 		
 	private static void _timer_Elapsed(object sender, ElapsedEventArgs e)
 	{
-		if( _inputBuffer.IndexOf( '\r') < 0 )
+		string command;
+		lock (_inputLock)
 		{
-			return;
-		}
-		
-		_inputBuffer = _inputBuffer.Replace( "\n", "" );
-		
-        Console.WriteLine();
-		Console.Write( _inputBuffer.Replace( '\r', '\n'));
-        Console.Write( "> ");
+			if( _inputBuffer.IndexOf( '\r') < 0 )
+			{
+				return;
+			}
+			
+			_inputBuffer = _inputBuffer.Replace( "\n", "" );
+			
+			Console.WriteLine();
+			Console.Write( _inputBuffer.Replace( '\r', '\n'));
+			Console.Write( "> ");
 
-		string command = ParseData( _inputBuffer );
-		_inputBuffer = null;
+			command = ParseData( _inputBuffer );
+			_inputBuffer = null;
+		}
 		StringComparer stringComparer = StringComparer.OrdinalIgnoreCase;
 
-        if (command.Length < 6 || stringComparer.Compare( command.Substring(0, 6), "ERROR:" ) != 0 )
+        if (command != null && (command.Length < 6 || stringComparer.Compare( command.Substring(0, 6), "ERROR:" ) != 0 ))
         {
 			if( _controller == null )
 			{
@@ -141,7 +152,16 @@ public class PortChat
 				_controller.SetInformationDirectory( _informationDirectory );
 				_controller.SetBaseDirectory( _defaultBaseDirectory );
 			}
-			string answer = _controller.SendCommand( command );
+			string answer;
+			try
+			{
+				answer = _controller.SendCommand( command );
+			}
+			catch (Exception ex)
+			{
+				// A command that throws, a word where a number is expected say, is answered as failed.
+				answer = "Failure\n" + ex.Message;
+			}
 
 			if( answer != null )
 			{
@@ -154,7 +174,8 @@ public class PortChat
 	{
 		data = data.Replace( "\r", "" );
 		data = data.Replace( "\n", "" );
-		string[] splitString = data.Split('>' );
+		// Split at the first '>' only: the command after it may hold '>' too.
+		string[] splitString = data.Split( new char[] { '>' }, 2 );
 		
 		string command = null;
 		if( splitString.Length == 1 )

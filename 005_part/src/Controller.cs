@@ -77,7 +77,7 @@ class Controller
 
         if (comparer.Compare(CmdWord, "BASE") == 0)
         {
-            if (Args == null)
+            if (String.IsNullOrEmpty(Args))
             {
                 RetString = "Failure\n Base directory not specified";
 
@@ -98,6 +98,8 @@ class Controller
         else if (comparer.Compare(CmdWord, "DIR") == 0)
         {
             String[] files = Directory.GetFiles(m_BaseDirectory);
+            // An empty folder answers with an empty list.
+            RetString = "";
 
             foreach (String file in files)
             {
@@ -384,6 +386,7 @@ class Controller
         oCopyData.cbData = FullFilePath.Length + 1;
         oCopyData.lpData = ptrCopyData;
         int dwReturn = SendMessage((int)hWnd, WM_COPYDATA, 0, ref oCopyData);
+        Marshal.FreeHGlobal(ptrCopyData);
 
         if(dwReturn == 0)
         {
@@ -474,6 +477,7 @@ if (IsIconic(hWnd))
             oCopyData.cbData = FullFilePath.Length + 1;
             oCopyData.lpData = ptrCopyData;
             SendMessage((int)hWnd2, WM_COPYDATA, 0, ref oCopyData);
+            Marshal.FreeHGlobal(ptrCopyData);
             
 
         return "Success";
@@ -537,7 +541,7 @@ if (IsIconic(hWnd))
     {
         m_WarpNumber = i;
 
-        string ret = null;
+        string ret = "Success";
         if (m_WarpNumber < 2 || m_WarpNumber > 9)
         {
             ret = "Warp number is out of range.  Using default value 2";
@@ -551,7 +555,8 @@ if (IsIconic(hWnd))
 
         QuitMoviePlayer();
 
-        string Args = "/C " + m_InformationDirectory + "..\\release\\ScalableJavaCalibration.bat " + args;
+        // The script's path is quoted, so a space in the information folder keeps it whole.
+        string Args = "/C \"" + m_InformationDirectory + "..\\release\\ScalableJavaCalibration.bat\" " + args;
         if(m_ActiveProcess != null)
         {
             if (!m_ActiveProcess.HasExited)
@@ -862,6 +867,7 @@ if (IsIconic(hWnd))
         oCopyData.cbData = 4;
         oCopyData.lpData = unmanagedPointer;
         SendMessage((int)RenderlessPlayer, WM_COPYDATA, 0, ref oCopyData);
+        Marshal.FreeHGlobal(unmanagedPointer);
 
         return ret;
     }
@@ -910,6 +916,7 @@ if (IsIconic(hWnd))
         oCopyData.cbData = 4;
         oCopyData.lpData = unmanagedPointer;
         SendMessage((int)RenderlessPlayer, WM_COPYDATA, 0, ref oCopyData);
+        Marshal.FreeHGlobal(unmanagedPointer);
 
         return ret;
     }

@@ -14,11 +14,12 @@ class TCPListener
     static string m_InformationDirectory = @"..\DEI\";
     static string m_DefaultBaseDirectory =  @"C:\WMDownloads\";
     static Controller m_Controller = null;
-    static string m_InputBuffer = null;
     static ArrayList m_SocketServers = null;
 
     private class SocketServer
     {
+        // Each connection gathers its own input up to its "\r".
+        string m_InputBuffer = null;
         Socket m_Socket;
         Thread m_Thread;
         string m_CommandToSend;
@@ -100,6 +101,8 @@ class TCPListener
                             }
 
                             m_Thread = null;
+                            m_Socket.Close();
+                            m_Socket = null;
                         }
                         else
                         {
@@ -130,6 +133,14 @@ class TCPListener
 
                     }
                 }
+                else if (m_Socket.Poll(0, SelectMode.SelectRead) && m_Socket.Available == 0)
+                {
+                    // Readable with nothing to read: the peer closed the connection without QUIT.
+                    m_SocketServers.Remove(this);
+                    m_Socket.Close();
+                    m_Socket = null;
+                    m_Thread = null;
+                }
                 Thread.Sleep(500);
             }
 
@@ -138,7 +149,17 @@ class TCPListener
         {
 
             Console.WriteLine("Running Command: " + m_CommandToSend);
-            String response = m_Controller.SendCommand(m_CommandToSend);
+            String response;
+            try
+            {
+                response = m_Controller.SendCommand(m_CommandToSend);
+            }
+            catch (Exception e)
+            {
+                // A command that throws, a word where a number is expected say, is answered as
+                // failed instead of ending the listener.
+                response = "Failure\n" + e.Message;
+            }
 
             Console.WriteLine("Sending back response: " + response);
             if (response != null && m_Socket != null)
@@ -198,7 +219,8 @@ class TCPListener
         while (m_ReadThread != null)
         {
             Console.Write("> ");
-            String data = Console.ReadLine();
+            // The end of standard input quits, as QUIT does.
+            String data = Console.ReadLine() ?? "QUIT";
 
             StringComparer comparer = StringComparer.OrdinalIgnoreCase;
 
@@ -225,7 +247,7 @@ class TCPListener
 
                         if (m_SocketServers == null)
                         {
-                            m_SocketServers = new ArrayList();
+                            m_SocketServers = ArrayList.Synchronized(new ArrayList());
                         }
 
                         m_SocketServers.Add(ss);
@@ -234,6 +256,9 @@ class TCPListener
                     catch (System.Exception e)
                     {
                         Console.WriteLine(e.Message);
+                        // A failed connect keeps no socket, so CONNECT can be tried again.
+                        m_ConnectSocket.Close();
+                        m_ConnectSocket = null;
                     }
                 }
 
@@ -288,7 +313,7 @@ class TCPListener
 
             if (m_SocketServers == null)
             {
-                m_SocketServers = new ArrayList();
+                m_SocketServers = ArrayList.Synchronized(new ArrayList());
             }
 
             m_SocketServers.Add(ss);
@@ -314,7 +339,8 @@ class TCPListener
 
         data = data.Replace("\r", ""); // In case a carrige return sneeks in.
         data = data.Replace("\n", ""); // In case a carrige return sneeks in.
-        String[] splitData = data.Split('>');
+        // Split at the first '>' only: the command after it may hold '>' too.
+        String[] splitData = data.Split(new char[] { '>' }, 2);
 
         String commandString;
         if (splitData.Length == 1)
@@ -348,7 +374,7 @@ class TCPListener
         {
             Console.Write("Port ({0}): ", m_DefaultPort);
             string val = Console.ReadLine();
-            if (val.Length == 0)
+            if (String.IsNullOrEmpty(val))
             {
                 return m_DefaultPort;
             }

@@ -42,12 +42,11 @@ public sealed class TcpListenerRun : IDisposable
         {
             NetworkStream stream = client.GetStream();
             Send(stream, command);
-            var answer = new StringBuilder();
+            string answer;
             client.ReceiveTimeout = seconds * 1000;
             try
             {
-                for (int b; (b = stream.ReadByte()) >= 0 && b != '\r';)
-                    answer.Append((char)b);
+                answer = Read(stream);
             }
             catch (IOException)
             {
@@ -55,11 +54,20 @@ public sealed class TcpListenerRun : IDisposable
             }
             Send(stream, "QUIT");
             Thread.Sleep(600);
-            return answer?.ToString();
+            return answer;
         }
     }
 
-    static void Send(NetworkStream stream, string command)
+    /// <summary>Reads an answer up to its "\r".</summary>
+    public static string Read(NetworkStream stream)
+    {
+        var answer = new StringBuilder();
+        for (int b; (b = stream.ReadByte()) >= 0 && b != '\r';)
+            answer.Append((char)b);
+        return answer.ToString();
+    }
+
+    public static void Send(NetworkStream stream, string command)
     {
         byte[] bytes = Encoding.ASCII.GetBytes("<tester>: " + command + "\r");
         stream.Write(bytes, 0, bytes.Length);
@@ -199,12 +207,8 @@ public class TcpListenerTests : IClassFixture<TcpListenerRun>
             Assert.Contains("film.wmv", Ask("DIR"));
 
             stream.Write(new[] { (byte)'R', (byte)'\r' }, 0, 2);
-            var answer = new StringBuilder();
-            for (int b; (b = stream.ReadByte()) >= 0 && b != '\r';)
-                answer.Append((char)b);
-            Assert.Contains("film.wmv", answer.ToString());
-            bytes = Encoding.ASCII.GetBytes("<first>: QUIT\r");
-            stream.Write(bytes, 0, bytes.Length);
+            Assert.Contains("film.wmv", TcpListenerRun.Read(stream));
+            TcpListenerRun.Send(stream, "QUIT");
             Thread.Sleep(600);
         }
     }

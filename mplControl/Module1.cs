@@ -984,7 +984,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.CrestronPassthroughSerialPort* result = auq(intPtr);
+				mpl.CrestronPassthroughSerialPort* result = CrestronPassthroughSerialPortConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1074,7 +1074,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.DigitalProjectioniVision20Projector* result = avq(intPtr);
+				mpl.DigitalProjectioniVision20Projector* result = DigitalProjectioniVision20ProjectorConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1120,7 +1120,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.F3Projector* result = awa(intPtr);
+				mpl.F3Projector* result = F3ProjectorConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1159,7 +1159,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.FTPClient* result = awi(intPtr);
+				mpl.FTPClient* result = FTPClientConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1198,7 +1198,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.HitachiCPSeriesProjector* result = awt(intPtr);
+				mpl.HitachiCPSeriesProjector* result = HitachiCPSeriesProjectorConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1227,7 +1227,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.TCPSocket* result = axe(intPtr);
+				mpl.TCPSocket* result = TCPSocketConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1361,7 +1361,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.ManagedInterfaceToCameraServer* result = ayp(intPtr);
+				mpl.ManagedInterfaceToCameraServer* result = ManagedInterfaceToCameraServerConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1389,27 +1389,27 @@ internal partial class Module1
 
 	internal unsafe static void InitializeGenericCategory1()
 	{
-		xa = GenericCategory();
+		GenericCategory1 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory1()
 	{
-		wi = SystemCategory();
+		SystemCategory1 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory2()
 	{
-		vc = SystemCategory();
+		SystemCategory2 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory3()
 	{
-		zj = SystemCategory();
+		SystemCategory3 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory2()
 	{
-		xd = GenericCategory();
+		GenericCategory2 = GenericCategory();
 	}
 
 	internal static void EmptyInitializer()
@@ -1431,17 +1431,17 @@ internal partial class Module1
 
 	internal unsafe static void InitializeGenericCategory3()
 	{
-		wy = GenericCategory();
+		GenericCategory3 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory4()
 	{
-		zd = GenericCategory();
+		GenericCategory4 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory5()
 	{
-		zb = GenericCategory();
+		GenericCategory5 = GenericCategory();
 	}
 
 	internal unsafe static mpl.NECNPRemoteDisplayInterface* NewNECNPRemoteDisplayInterface()
@@ -1452,7 +1452,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.NECNPRemoteDisplayInterface* result = bcj(intPtr);
+				mpl.NECNPRemoteDisplayInterface* result = NECNPRemoteDisplayInterfaceConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1744,7 +1744,7 @@ internal partial class Module1
 
 	internal unsafe static void Destroy(mpl.gc* e)
 	{
-		bem((mpl.gd*)e);
+		Destroy((mpl.gd*)e);
 	}
 
 	internal unsafe static void Fill(mpl.eq* e, byte* tuple)
@@ -1870,7 +1870,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.ep* result = bfd(intPtr);
+				mpl.ep* result = ImageConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -1896,7 +1896,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				ptr = bes(intPtr, (boost.exception_detail.gi*)((nint)e + -96));
+				ptr = CloneImplConstruct(intPtr, (boost.exception_detail.gi*)((nint)e + -96));
 			}
 			else
 			{
@@ -1978,7 +1978,7 @@ internal partial class Module1
 	internal unsafe static int Allocate(mpl.eq* e)
 	{
 		*(int*)((nint)e + 12) = *(int*)((nint)e + 16) * 3;
-		return bfy((mpl.bh*)e);
+		return Allocate((mpl.bh*)e);
 	}
 
 	internal unsafe static void DeleteWinsockInit(boost.asio.detail.fs.do_init* x)
@@ -2057,7 +2057,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				mpl.TCPSocket3* result = bhl(ptr);
+				mpl.TCPSocket3* result = TCPSocket3Construct(ptr);
 				flag = true;
 				return result;
 			}
@@ -2096,7 +2096,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.SerialPortThroughServer* result = bhs(intPtr);
+				mpl.SerialPortThroughServer* result = SerialPortThroughServerConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -2139,42 +2139,42 @@ internal partial class Module1
 
 	internal unsafe static void InitializeGenericCategory6()
 	{
-		ain = GenericCategory();
+		GenericCategory6 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory4()
 	{
-		ahy = SystemCategory();
+		SystemCategory4 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory5()
 	{
-		ahs = SystemCategory();
+		SystemCategory5 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory6()
 	{
-		ajc = SystemCategory();
+		SystemCategory6 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory7()
 	{
-		aip = GenericCategory();
+		GenericCategory7 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory8()
 	{
-		ail = GenericCategory();
+		GenericCategory8 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory9()
 	{
-		aiz = GenericCategory();
+		GenericCategory9 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory10()
 	{
-		aix = GenericCategory();
+		GenericCategory10 = GenericCategory();
 	}
 
 	internal unsafe static mpl.SocketRemoteDisplayInterface* NewSocketRemoteDisplayInterface()
@@ -2185,7 +2185,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.SocketRemoteDisplayInterface* result = bke(intPtr);
+				mpl.SocketRemoteDisplayInterface* result = SocketRemoteDisplayInterfaceConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -2385,7 +2385,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.WindowsRemoteDisplayInterface* result = blp(intPtr);
+				mpl.WindowsRemoteDisplayInterface* result = WindowsRemoteDisplayInterfaceConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -2622,9 +2622,9 @@ internal partial class Module1
 		}
 		if (_Capacity > 153391689u)
 		{
-			bmx();
+			ThrowLengthError();
 		}
-		std.az* result = bmy((std.gh*)((nint)e + 8), _Capacity);
+		std.az* result = AllocatorAllocate((std.gh*)((nint)e + 8), _Capacity);
 		*(int*)((nint)e + 12) = (int)result;
 		*(int*)((nint)e + 16) = (int)result;
 		*(int*)((nint)e + 20) = (int)((int)_Capacity * 28 + (nint)result);
@@ -2639,7 +2639,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.SocketRemoteDisplayInterfaceWrapper* result = bni(intPtr);
+				mpl.SocketRemoteDisplayInterfaceWrapper* result = SocketRemoteDisplayInterfaceWrapperConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -2809,7 +2809,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.TCPSocket2* result = boj(intPtr);
+				mpl.TCPSocket2* result = TCPSocket2Construct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -2914,7 +2914,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.TCPSocket2Wrapper* result = bon(intPtr);
+				mpl.TCPSocket2Wrapper* result = TCPSocket2WrapperConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -2975,42 +2975,42 @@ internal partial class Module1
 
 	internal unsafe static void InitializeGenericCategory11()
 	{
-		aoo = GenericCategory();
+		GenericCategory11 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory7()
 	{
-		aoh = SystemCategory();
+		SystemCategory7 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory8()
 	{
-		aod = SystemCategory();
+		SystemCategory8 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory9()
 	{
-		apc = SystemCategory();
+		SystemCategory9 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory12()
 	{
-		aoq = GenericCategory();
+		GenericCategory12 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory13()
 	{
-		aom = GenericCategory();
+		GenericCategory13 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory14()
 	{
-		aoz = GenericCategory();
+		GenericCategory14 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory15()
 	{
-		aox = GenericCategory();
+		GenericCategory15 = GenericCategory();
 	}
 
 	internal unsafe static mpl.VistaRemoteDisplayInterface* NewVistaRemoteDisplayInterface()
@@ -3021,7 +3021,7 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				mpl.VistaRemoteDisplayInterface* result = brp(intPtr);
+				mpl.VistaRemoteDisplayInterface* result = VistaRemoteDisplayInterfaceConstruct(intPtr);
 				flag = true;
 				return result;
 			}
@@ -3296,42 +3296,42 @@ internal partial class Module1
 
 	internal unsafe static void InitializeGenericCategory16()
 	{
-		are = GenericCategory();
+		GenericCategory16 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory10()
 	{
-		aqy = SystemCategory();
+		SystemCategory10 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory11()
 	{
-		aqt = SystemCategory();
+		SystemCategory11 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeSystemCategory12()
 	{
-		ars = SystemCategory();
+		SystemCategory12 = SystemCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory17()
 	{
-		arg = GenericCategory();
+		GenericCategory17 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory18()
 	{
-		arc = GenericCategory();
+		GenericCategory18 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory19()
 	{
-		arp = GenericCategory();
+		GenericCategory19 = GenericCategory();
 	}
 
 	internal unsafe static void InitializeGenericCategory20()
 	{
-		arn = GenericCategory();
+		GenericCategory20 = GenericCategory();
 	}
 
 	internal unsafe static void PrintSelf(mpl.WindowsRemoteDisplayInterface* e, std.ba* os, mpl.Indent indent)
@@ -3348,7 +3348,7 @@ internal partial class Module1
 			int num3 = (num - num2) / 28;
 			if (num3 == 0)
 			{
-				bue(e);
+				VectorClear(e);
 			}
 			else
 			{
@@ -3387,7 +3387,7 @@ internal partial class Module1
 						int num8 = *(int*)((nint)_Right + 12);
 						int num9 = num6 * 28 + num8;
 						CopyStrings((std.az*)num8, (std.az*)num9, (std.az*)num5);
-						*(int*)((nint)e + 16) = buq(e, num9, *(int*)((nint)_Right + 16), *(int*)((nint)e + 16));
+						*(int*)((nint)e + 16) = VectorUninitializedCopy(e, num9, *(int*)((nint)_Right + 16), *(int*)((nint)e + 16));
 					}
 					else
 					{
@@ -3409,7 +3409,7 @@ internal partial class Module1
 						uint num10 = (uint)((num - num2) / 28);
 						if (Buy(e, num10))
 						{
-							*(int*)((nint)e + 16) = buq(e, *(int*)((nint)_Right + 12), *(int*)((nint)_Right + 16), *(int*)((nint)e + 12));
+							*(int*)((nint)e + 16) = VectorUninitializedCopy(e, *(int*)((nint)_Right + 12), *(int*)((nint)_Right + 16), *(int*)((nint)e + 12));
 						}
 					}
 				}
@@ -3522,7 +3522,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsInitializationNeeded()
 	{
-		return (buv() && !atb) || (buw() && !atd && __native_startup_state == __enative_startup_state.__uninitialized);
+		return (DefaultDomainHasPerProcess() && !DefaultDomainInitializedPerProcess) || (DefaultDomainHasNative() && !DefaultDomainInitializedNative && __native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	internal static void ResetInitialized()
@@ -3563,7 +3563,7 @@ internal partial class Module1
 	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* e)
 	{
 		SetTarget((io*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		buy();
+		_InitializeDefaultAppDomain();
 	}
 
 	[DebuggerStepThrough]
@@ -3581,14 +3581,14 @@ internal partial class Module1
 	internal unsafe static int ExitCallback(void* cookie)
 	{
 		_exit_callback();
-		atb = false;
-		if (ath)
+		DefaultDomainInitializedPerProcess = false;
+		if (DefaultDomainInitializedNativeFromCCTOR)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			ath = false;
+			DefaultDomainInitializedNativeFromCCTOR = false;
 		}
-		atd = false;
+		DefaultDomainInitializedNative = false;
 		return 0;
 	}
 
@@ -3598,11 +3598,11 @@ internal partial class Module1
 	{
 		if (Initialized != 0 && Interlocked.Exchange(ref Uninitialized, 1) == 0)
 		{
-			int num = Interlocked.Decrement(ref ate);
+			int num = Interlocked.Decrement(ref AllDomainsCount);
 			_app_exit_callback();
 			if (num == 0)
 			{
-				bvp();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -3613,11 +3613,11 @@ internal partial class Module1
 	{
 		try
 		{
-			int num = Interlocked.Decrement(ref ate);
+			int num = Interlocked.Decrement(ref AllDomainsCount);
 			AppExitCallback();
 			if (num == 0)
 			{
-				bvp();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception ex)
@@ -3645,10 +3645,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref ate);
+				Interlocked.Increment(ref AllDomainsCount);
 				flag = true;
 			}
-			bvm(e);
+			_Initialize(e);
 		}
 		catch (Exception ex)
 		{
@@ -3728,7 +3728,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		return bwc() != null;
+		return GetLockObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -3738,7 +3738,7 @@ internal partial class Module1
 		{
 			object value = new object();
 			LockHandle = null;
-			bwb(value);
+			SetLockObject(value);
 			LockCount = 0;
 		}
 		LockCount = LockCount + 1;
@@ -3751,7 +3751,7 @@ internal partial class Module1
 		bool result = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Enter(bwc());
+			Monitor.Enter(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -3764,7 +3764,7 @@ internal partial class Module1
 		bool result = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Exit(bwc());
+			Monitor.Exit(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -3784,7 +3784,7 @@ internal partial class Module1
 		LockCount = LockCount - 1;
 		if (LockCount == 0)
 		{
-			bwd();
+			FreeLockObject();
 		}
 	}
 
@@ -3796,9 +3796,9 @@ internal partial class Module1
 		if (InitializeLock() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			ato = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-			atp = ato;
-			atn = 32u;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;

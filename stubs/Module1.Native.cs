@@ -10,170 +10,170 @@ internal partial class Module1
 	// The log's native block: the handle of its Mutex, then at + 4 the handle of the log file's name.
 	internal unsafe static sbyte* LogMgdObjects;
 
-	internal unsafe static boost.system.error_category* xa;
-	internal unsafe static boost.system.error_category* xd;
-	internal unsafe static boost.system.error_category* wy;
-	internal unsafe static boost.system.error_category* zd;
-	internal unsafe static boost.system.error_category* zb;
-	internal unsafe static boost.system.error_category* ain;
-	internal unsafe static boost.system.error_category* aip;
-	internal unsafe static boost.system.error_category* ail;
-	internal unsafe static boost.system.error_category* aiz;
-	internal unsafe static boost.system.error_category* aix;
-	internal unsafe static boost.system.error_category* aoo;
-	internal unsafe static boost.system.error_category* aoq;
-	internal unsafe static boost.system.error_category* aom;
-	internal unsafe static boost.system.error_category* aoz;
-	internal unsafe static boost.system.error_category* aox;
-	internal unsafe static boost.system.error_category* are;
-	internal unsafe static boost.system.error_category* arg;
-	internal unsafe static boost.system.error_category* arc;
-	internal unsafe static boost.system.error_category* arp;
-	internal unsafe static boost.system.error_category* arn;
-	internal unsafe static boost.system.error_category* wi;
-	internal unsafe static boost.system.error_category* vc;
-	internal unsafe static boost.system.error_category* zj;
-	internal unsafe static boost.system.error_category* ahy;
-	internal unsafe static boost.system.error_category* ahs;
-	internal unsafe static boost.system.error_category* ajc;
-	internal unsafe static boost.system.error_category* aoh;
-	internal unsafe static boost.system.error_category* aod;
-	internal unsafe static boost.system.error_category* apc;
-	internal unsafe static boost.system.error_category* aqy;
-	internal unsafe static boost.system.error_category* aqt;
-	internal unsafe static boost.system.error_category* ars;
+	internal unsafe static boost.system.error_category* GenericCategory1;
+	internal unsafe static boost.system.error_category* GenericCategory2;
+	internal unsafe static boost.system.error_category* GenericCategory3;
+	internal unsafe static boost.system.error_category* GenericCategory4;
+	internal unsafe static boost.system.error_category* GenericCategory5;
+	internal unsafe static boost.system.error_category* GenericCategory6;
+	internal unsafe static boost.system.error_category* GenericCategory7;
+	internal unsafe static boost.system.error_category* GenericCategory8;
+	internal unsafe static boost.system.error_category* GenericCategory9;
+	internal unsafe static boost.system.error_category* GenericCategory10;
+	internal unsafe static boost.system.error_category* GenericCategory11;
+	internal unsafe static boost.system.error_category* GenericCategory12;
+	internal unsafe static boost.system.error_category* GenericCategory13;
+	internal unsafe static boost.system.error_category* GenericCategory14;
+	internal unsafe static boost.system.error_category* GenericCategory15;
+	internal unsafe static boost.system.error_category* GenericCategory16;
+	internal unsafe static boost.system.error_category* GenericCategory17;
+	internal unsafe static boost.system.error_category* GenericCategory18;
+	internal unsafe static boost.system.error_category* GenericCategory19;
+	internal unsafe static boost.system.error_category* GenericCategory20;
+	internal unsafe static boost.system.error_category* SystemCategory1;
+	internal unsafe static boost.system.error_category* SystemCategory2;
+	internal unsafe static boost.system.error_category* SystemCategory3;
+	internal unsafe static boost.system.error_category* SystemCategory4;
+	internal unsafe static boost.system.error_category* SystemCategory5;
+	internal unsafe static boost.system.error_category* SystemCategory6;
+	internal unsafe static boost.system.error_category* SystemCategory7;
+	internal unsafe static boost.system.error_category* SystemCategory8;
+	internal unsafe static boost.system.error_category* SystemCategory9;
+	internal unsafe static boost.system.error_category* SystemCategory10;
+	internal unsafe static boost.system.error_category* SystemCategory11;
+	internal unsafe static boost.system.error_category* SystemCategory12;
 
 	internal static uint __native_dllmain_reason;
 	internal static uint __native_vcclrit_reason;
 	internal static __enative_startup_state __native_startup_state;
 
-	internal static bool atb;
-	internal static bool atd;
-	internal static bool ath;
-	internal static int ate;
-	internal unsafe static delegate*<void>* ato;
-	internal unsafe static delegate*<void>* atp;
-	internal static uint atn;
+	internal static bool DefaultDomainInitializedPerProcess;
+	internal static bool DefaultDomainInitializedNative;
+	internal static bool DefaultDomainInitializedNativeFromCCTOR;
+	internal static int AllDomainsCount;
+	internal unsafe static delegate*<void>* __onexitbegin_m;
+	internal unsafe static delegate*<void>* __onexitend_m;
+	internal static uint __exit_list_size;
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.CrestronPassthroughSerialPort* auq(mpl.CrestronPassthroughSerialPort* p0);
+	public unsafe static extern mpl.CrestronPassthroughSerialPort* CrestronPassthroughSerialPortConstruct(mpl.CrestronPassthroughSerialPort* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.DigitalProjectioniVision20Projector* avq(mpl.DigitalProjectioniVision20Projector* p0);
+	public unsafe static extern mpl.DigitalProjectioniVision20Projector* DigitalProjectioniVision20ProjectorConstruct(mpl.DigitalProjectioniVision20Projector* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.F3Projector* awa(mpl.F3Projector* p0);
+	public unsafe static extern mpl.F3Projector* F3ProjectorConstruct(mpl.F3Projector* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.FTPClient* awi(mpl.FTPClient* p0);
+	public unsafe static extern mpl.FTPClient* FTPClientConstruct(mpl.FTPClient* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.HitachiCPSeriesProjector* awt(mpl.HitachiCPSeriesProjector* p0);
+	public unsafe static extern mpl.HitachiCPSeriesProjector* HitachiCPSeriesProjectorConstruct(mpl.HitachiCPSeriesProjector* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.TCPSocket* axe(mpl.TCPSocket* p0);
+	public unsafe static extern mpl.TCPSocket* TCPSocketConstruct(mpl.TCPSocket* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.ManagedInterfaceToCameraServer* ayp(mpl.ManagedInterfaceToCameraServer* p0);
+	public unsafe static extern mpl.ManagedInterfaceToCameraServer* ManagedInterfaceToCameraServerConstruct(mpl.ManagedInterfaceToCameraServer* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.NECNPRemoteDisplayInterface* bcj(mpl.NECNPRemoteDisplayInterface* p0);
+	public unsafe static extern mpl.NECNPRemoteDisplayInterface* NECNPRemoteDisplayInterfaceConstruct(mpl.NECNPRemoteDisplayInterface* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.ep* bfd(mpl.ep* p0);
+	public unsafe static extern mpl.ep* ImageConstruct(mpl.ep* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.TCPSocket3* bhl(mpl.TCPSocket3* p0);
+	public unsafe static extern mpl.TCPSocket3* TCPSocket3Construct(mpl.TCPSocket3* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.SerialPortThroughServer* bhs(mpl.SerialPortThroughServer* p0);
+	public unsafe static extern mpl.SerialPortThroughServer* SerialPortThroughServerConstruct(mpl.SerialPortThroughServer* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.SocketRemoteDisplayInterface* bke(mpl.SocketRemoteDisplayInterface* p0);
+	public unsafe static extern mpl.SocketRemoteDisplayInterface* SocketRemoteDisplayInterfaceConstruct(mpl.SocketRemoteDisplayInterface* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.WindowsRemoteDisplayInterface* blp(mpl.WindowsRemoteDisplayInterface* p0);
+	public unsafe static extern mpl.WindowsRemoteDisplayInterface* WindowsRemoteDisplayInterfaceConstruct(mpl.WindowsRemoteDisplayInterface* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.SocketRemoteDisplayInterfaceWrapper* bni(mpl.SocketRemoteDisplayInterfaceWrapper* p0);
+	public unsafe static extern mpl.SocketRemoteDisplayInterfaceWrapper* SocketRemoteDisplayInterfaceWrapperConstruct(mpl.SocketRemoteDisplayInterfaceWrapper* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.TCPSocket2* boj(mpl.TCPSocket2* p0);
+	public unsafe static extern mpl.TCPSocket2* TCPSocket2Construct(mpl.TCPSocket2* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.TCPSocket2Wrapper* bon(mpl.TCPSocket2Wrapper* p0);
+	public unsafe static extern mpl.TCPSocket2Wrapper* TCPSocket2WrapperConstruct(mpl.TCPSocket2Wrapper* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.VistaRemoteDisplayInterface* brp(mpl.VistaRemoteDisplayInterface* p0);
+	public unsafe static extern mpl.VistaRemoteDisplayInterface* VistaRemoteDisplayInterfaceConstruct(mpl.VistaRemoteDisplayInterface* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bem(mpl.gd* p0);
+	public unsafe static extern void Destroy(mpl.gd* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern boost.exception_detail.gi* bes(boost.exception_detail.gi* p0, boost.exception_detail.gi* p1);
+	public unsafe static extern boost.exception_detail.gi* CloneImplConstruct(boost.exception_detail.gi* p0, boost.exception_detail.gi* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int bfy(mpl.bh* p0);
+	public unsafe static extern int Allocate(mpl.bh* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bmx();
+	public static extern void ThrowLengthError();
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* bmy(std.gh* p0, uint p1);
+	public unsafe static extern std.az* AllocatorAllocate(std.gh* p0, uint p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bue(std.fk* p0);
+	public unsafe static extern void VectorClear(std.fk* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int buq(std.fk* p0, int p1, int p2, int p3);
+	public unsafe static extern int VectorUninitializedCopy(std.fk* p0, int p1, int p2, int p3);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -194,41 +194,41 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern bool buv();
+	public static extern bool DefaultDomainHasPerProcess();
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern bool buw();
+	public static extern bool DefaultDomainHasNative();
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void buy();
+	public static extern void _InitializeDefaultAppDomain();
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void bvm(b.LanguageSupport* p0);
+	public unsafe static extern void _Initialize(b.LanguageSupport* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bvp();
+	public static extern void UninitializeDefaultDomain();
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bwb(object p0);
+	public static extern void SetLockObject(object p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern object bwc();
+	public static extern object GetLockObject();
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bwd();
+	public static extern void FreeLockObject();
 }

@@ -17,14 +17,14 @@ class logger
 
         try
         {
-            Mutex Wl = Module1.GetTarget((hx*)Module1.LogMgdObjects);
+            Mutex Wl = Module1.GetTarget((gcroot<Mutex>*)Module1.LogMgdObjects);
             // The entry is written even if the mutex was not obtained within 60 seconds; it is
             // released only if it was.
             logged = Wl.WaitOne(60000, false);
 
             try
             {
-                w = File.AppendText(Module1.GetTarget((io*)(Module1.LogMgdObjects + 4)));
+                w = File.AppendText(Module1.GetTarget((gcroot<string>*)(Module1.LogMgdObjects + 4)));
 
                 w.Write("\r\nLog Entry : ");
                 {

@@ -22,22 +22,22 @@ internal partial class Module1
 	internal static int Uninitialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State InitializedVtables;
+	internal static CrtImplementationDetails.Progress.State InitializedVtables;
 
 	[FixedAddressValueType]
 	internal static bool IsDefaultDomain;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State InitializedNative;
+	internal static CrtImplementationDetails.Progress.State InitializedNative;
 
 	[FixedAddressValueType]
 	internal static int Initialized;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State InitializedPerAppDomain;
+	internal static CrtImplementationDetails.Progress.State InitializedPerAppDomain;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State InitializedPerProcess;
+	internal static CrtImplementationDetails.Progress.State InitializedPerProcess;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
@@ -114,213 +114,213 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void StringStreamDestroy(std.bc* p0);
+	public unsafe static extern void StringStreamDestroy(std.stringstream* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringConstruct(std.az* p0);
+	public unsafe static extern std.@string* StringConstruct(std.@string* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringConstruct(std.az* p0, sbyte* p1);
+	public unsafe static extern std.@string* StringConstruct(std.@string* p0, sbyte* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringConstruct(std.az* p0, std.az* p1);
+	public unsafe static extern std.@string* StringConstruct(std.@string* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void StringDestroy(std.az* p0);
+	public unsafe static extern void StringDestroy(std.@string* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringAssign(std.az* p0, std.az* p1);
+	public unsafe static extern std.@string* StringAssign(std.@string* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringFill(std.az* p0, uint p1, sbyte p2);
+	public unsafe static extern std.@string* StringFill(std.@string* p0, uint p1, sbyte p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void StringClear(std.az* p0);
+	public unsafe static extern void StringClear(std.@string* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* StringAt(std.az* p0, uint p1);
+	public unsafe static extern sbyte* StringAt(std.@string* p0, uint p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* StringCStr(std.az* p0);
+	public unsafe static extern sbyte* StringCStr(std.@string* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint StringLength(std.az* p0);
+	public unsafe static extern uint StringLength(std.@string* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint StringSize(std.az* p0);
+	public unsafe static extern uint StringSize(std.@string* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public unsafe static extern bool StringEmpty(std.az* p0);
+	public unsafe static extern bool StringEmpty(std.@string* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint StringFindChar(std.az* p0, sbyte p1, uint p2);
+	public unsafe static extern uint StringFindChar(std.@string* p0, sbyte p1, uint p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringSubstr(std.az* p0, std.az* p1, uint p2, uint p3);
+	public unsafe static extern std.@string* StringSubstr(std.@string* p0, std.@string* p1, uint p2, uint p3);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int StringCompare(std.az* p0, std.az* p1);
+	public unsafe static extern int StringCompare(std.@string* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int StringCompare(std.az* p0, sbyte* p1);
+	public unsafe static extern int StringCompare(std.@string* p0, sbyte* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bb* WStringConstruct(std.bb* p0);
+	public unsafe static extern std.wstring* WStringConstruct(std.wstring* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void WStringDestroy(std.bb* p0);
+	public unsafe static extern void WStringDestroy(std.wstring* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bb* WStringAssign(std.bb* p0, std.bb* p1);
+	public unsafe static extern std.wstring* WStringAssign(std.wstring* p0, std.wstring* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bb* WStringAssign(std.bb* p0, char* p1);
+	public unsafe static extern std.wstring* WStringAssign(std.wstring* p0, char* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bb* WStringAppend(std.bb* p0, char* p1);
+	public unsafe static extern std.wstring* WStringAppend(std.wstring* p0, char* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bb* WStringAppend(std.bb* p0, uint p1, [MarshalAs(UnmanagedType.U2)] char p2);
+	public unsafe static extern std.wstring* WStringAppend(std.wstring* p0, uint p1, [MarshalAs(UnmanagedType.U2)] char p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void WStringClear(std.bb* p0);
+	public unsafe static extern void WStringClear(std.wstring* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint WStringSize(std.bb* p0);
+	public unsafe static extern uint WStringSize(std.wstring* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void BasicIosDestroy(std.be* p0);
+	public unsafe static extern void BasicIosDestroy(std.ios* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void BasicIosClear(std.be* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	public unsafe static extern void BasicIosClear(std.ios* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bd* BasicIosRdbuf(std.be* p0);
+	public unsafe static extern std.streambuf* BasicIosRdbuf(std.ios* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.be* BasicIosConstruct(std.be* p0);
+	public unsafe static extern std.ios* BasicIosConstruct(std.ios* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamConstruct(std.ba* p0, std.bd* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
+	public unsafe static extern std.ostream* OStreamConstruct(std.ostream* p0, std.streambuf* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void OStreamDestroy(std.ba* p0);
+	public unsafe static extern void OStreamDestroy(std.ostream* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, int p1);
+	public unsafe static extern std.ostream* OStreamWrite(std.ostream* p0, int p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamFlush(std.ba* p0);
+	public unsafe static extern std.ostream* OStreamFlush(std.ostream* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bc* StringStreamConstruct(std.bc* p0, int p1, int p2);
+	public unsafe static extern std.stringstream* StringStreamConstruct(std.stringstream* p0, int p1, int p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringStreamStr(std.bc* p0, std.az* p1);
+	public unsafe static extern std.@string* StringStreamStr(std.stringstream* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int StreamBufPutChar(std.bd* p0, sbyte p1);
+	public unsafe static extern int StreamBufPutChar(std.streambuf* p0, sbyte p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void StreamBufLock(std.bd* p0);
+	public unsafe static extern void StreamBufLock(std.streambuf* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte BasicIosFill(std.be* p0);
+	public unsafe static extern sbyte BasicIosFill(std.ios* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void StreamBufUnlock(std.bd* p0);
+	public unsafe static extern void StreamBufUnlock(std.streambuf* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* BasicIosTie(std.be* p0);
+	public unsafe static extern std.ostream* BasicIosTie(std.ios* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void OStreamOsfx(std.ba* p0);
+	public unsafe static extern void OStreamOsfx(std.ostream* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int StreamBufPutN(std.bd* p0, sbyte* p1, int p2);
+	public unsafe static extern int StreamBufPutN(std.streambuf* p0, sbyte* p1, int p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -401,12 +401,12 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWriteString(std.ba* p0, std.az* p1);
+	public unsafe static extern std.ostream* OStreamWriteString(std.ostream* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ProjectorConnectionPrintSelf(mpl.ProjectorConnection* p0, std.ba* p1, mpl.Indent p2);
+	public unsafe static extern void ProjectorConnectionPrintSelf(mpl.ProjectorConnection* p0, std.ostream* p1, mpl.Indent p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -432,17 +432,17 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void FileStreamDestroy(std.cz* p0);
+	public unsafe static extern void FileStreamDestroy(std.fstream* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.cz* FileStreamConstruct(std.cz* p0, sbyte* p1, int p2, int p3, int p4);
+	public unsafe static extern std.fstream* FileStreamConstruct(std.fstream* p0, sbyte* p1, int p2, int p3, int p4);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void FileStreamClose(std.cz* p0);
+	public unsafe static extern void FileStreamClose(std.fstream* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -452,7 +452,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ObjectPrintSelf(mpl.Object* p0, std.ba* p1, mpl.Indent p2);
+	public unsafe static extern void ObjectPrintSelf(mpl.Object* p0, std.ostream* p1, mpl.Indent p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -462,7 +462,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int GetErrorMessage(int p0, std.az* p1);
+	public unsafe static extern int GetErrorMessage(int p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -482,17 +482,17 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void HardwareObjectSetName(mpl.HardwareObject* p0, std.az* p1);
+	public unsafe static extern void HardwareObjectSetName(mpl.HardwareObject* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* HardwareObjectGetName(mpl.HardwareObject* p0, std.az* p1);
+	public unsafe static extern std.@string* HardwareObjectGetName(mpl.HardwareObject* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, uint p1);
+	public unsafe static extern std.ostream* OStreamWrite(std.ostream* p0, uint p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -516,7 +516,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* NumberToString(std.az* p0, int* p1);
+	public unsafe static extern std.@string* NumberToString(std.@string* p0, int* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -556,7 +556,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void RemoteDisplayInterfacePrintSelf(mpl.RemoteDisplayInterface* p0, std.ba* p1, mpl.Indent p2);
+	public unsafe static extern void RemoteDisplayInterfacePrintSelf(mpl.RemoteDisplayInterface* p0, std.ostream* p1, mpl.Indent p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -571,47 +571,47 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringAssign(std.az* p0, sbyte* p1);
+	public unsafe static extern std.@string* StringAssign(std.@string* p0, sbyte* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringAppend(std.az* p0, std.az* p1);
+	public unsafe static extern std.@string* StringAppend(std.@string* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringAppend(std.az* p0, sbyte* p1);
+	public unsafe static extern std.@string* StringAppend(std.@string* p0, sbyte* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint StringFind(std.az* p0, std.az* p1, uint p2);
+	public unsafe static extern uint StringFind(std.@string* p0, std.@string* p1, uint p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bb* WStringConstruct(std.bb* p0, char* p1);
+	public unsafe static extern std.wstring* WStringConstruct(std.wstring* p0, char* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bb* WStringConstruct(std.bb* p0, std.bb* p1);
+	public unsafe static extern std.wstring* WStringConstruct(std.wstring* p0, std.wstring* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern char* WStringCStr(std.bb* p0);
+	public unsafe static extern char* WStringCStr(std.wstring* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWriteUnsigned(std.ba* p0, uint p1);
+	public unsafe static extern std.ostream* OStreamWriteUnsigned(std.ostream* p0, uint p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, void* p1);
+	public unsafe static extern std.ostream* OStreamWrite(std.ostream* p0, void* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -661,7 +661,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void SerializeImage(std.az* p0, mpl.ep* p1);
+	public unsafe static extern void SerializeImage(std.@string* p0, mpl.Image* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -676,7 +676,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWriteIndent(std.ba* p0, mpl.Indent* p1);
+	public unsafe static extern std.ostream* OStreamWriteIndent(std.ostream* p0, mpl.Indent* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -711,17 +711,17 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int TCPCommunicationSetParameter(mpl.TCPCommunication* p0, std.az* p1, std.az* p2);
+	public unsafe static extern int TCPCommunicationSetParameter(mpl.TCPCommunication* p0, std.@string* p1, std.@string* p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int SerialPortCommunicationSetParameter(mpl.SerialPortCommunication* p0, std.az* p1, std.az* p2);
+	public unsafe static extern int SerialPortCommunicationSetParameter(mpl.SerialPortCommunication* p0, std.@string* p1, std.@string* p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void SerialPortCommunicationPrintSelf(mpl.SerialPortCommunication* p0, std.ba* p1, mpl.Indent p2);
+	public unsafe static extern void SerialPortCommunicationPrintSelf(mpl.SerialPortCommunication* p0, std.ostream* p1, mpl.Indent p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -756,7 +756,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int CommunicationBaseRead(mpl.CommunicationBase* p0, int* p1, std.az* p2);
+	public unsafe static extern int CommunicationBaseRead(mpl.CommunicationBase* p0, int* p1, std.@string* p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -766,22 +766,22 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringConstruct(std.az* p0, std.az* p1, uint p2, uint p3);
+	public unsafe static extern std.@string* StringConstruct(std.@string* p0, std.@string* p1, uint p2, uint p3);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint StringFind(std.az* p0, sbyte* p1, uint p2);
+	public unsafe static extern uint StringFind(std.@string* p0, sbyte* p1, uint p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	public unsafe static extern std.ostream* OStreamWrite(std.ostream* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWriteSigned(std.ba* p0, int p1);
+	public unsafe static extern std.ostream* OStreamWriteSigned(std.ostream* p0, int p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.StdCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -796,7 +796,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* StringConstAt(std.az* p0, uint p1);
+	public unsafe static extern sbyte* StringConstAt(std.@string* p0, uint p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -821,22 +821,22 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ba* OStreamWrite(std.ba* p0, float p1);
+	public unsafe static extern std.ostream* OStreamWrite(std.ostream* p0, float p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void TCPCommunicationPrintSelf(mpl.TCPCommunication* p0, std.ba* p1, mpl.Indent p2);
+	public unsafe static extern void TCPCommunicationPrintSelf(mpl.TCPCommunication* p0, std.ostream* p1, mpl.Indent p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringConcat(std.az* p0, sbyte* p1, std.az* p2);
+	public unsafe static extern std.@string* StringConcat(std.@string* p0, sbyte* p1, std.@string* p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringConcat(std.az* p0, std.az* p1, std.az* p2);
+	public unsafe static extern std.@string* StringConcat(std.@string* p0, std.@string* p1, std.@string* p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -861,7 +861,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* StringConcat(std.az* p0, std.az* p1, sbyte* p2);
+	public unsafe static extern std.@string* StringConcat(std.@string* p0, std.@string* p1, sbyte* p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -871,17 +871,17 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void OStringStreamDestroy(std.bg* p0);
+	public unsafe static extern void OStringStreamDestroy(std.ostringstream* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.bg* OStringStreamConstruct(std.bg* p0, int p1, int p2);
+	public unsafe static extern std.ostringstream* OStringStreamConstruct(std.ostringstream* p0, int p1, int p2);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* OStringStreamStr(std.bg* p0, std.az* p1);
+	public unsafe static extern std.@string* OStringStreamStr(std.ostringstream* p0, std.@string* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -891,7 +891,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void SerializeImage(sbyte** p0, int* p1, mpl.ep* p2);
+	public unsafe static extern void SerializeImage(sbyte** p0, int* p1, mpl.Image* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -963,12 +963,12 @@ internal partial class Module1
 
 	internal unsafe static sbyte* What(std.logic_error* e)
 	{
-		return StringCStr((std.az*)((nint)e + 12));
+		return StringCStr((std.@string*)((nint)e + 12));
 	}
 
 	internal unsafe static sbyte* What(std.runtime_error* e)
 	{
-		return StringCStr((std.az*)((nint)e + 12));
+		return StringCStr((std.@string*)((nint)e + 12));
 	}
 
 	internal unsafe static sbyte* Str(std.ostrstream* e)
@@ -1001,16 +1001,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int CountWideStrings(std.bb* Array)
+	internal unsafe static int CountWideStrings(std.wstring* Array)
 	{
 		int num = 0;
 		if (WStringSize(Array) != 0u)
 		{
-			std.bb* ptr = Array;
+			std.wstring* ptr = Array;
 			do
 			{
 				num++;
-				ptr = (std.bb*)((nint)ptr + 28);
+				ptr = (std.wstring*)((nint)ptr + 28);
 			}
 			while (WStringSize(ptr) != 0u);
 		}
@@ -1028,12 +1028,12 @@ internal partial class Module1
 		mpl.CrestronPassthroughSerialPort* ptr = (mpl.CrestronPassthroughSerialPort*)((nint)e + 76);
 		int num = 0;
 		// At most limit - 1 bytes are copied, so the terminating zero stays inside the buffer.
-		int size = Math.Min((int)StringSize((std.az*)ptr), limit - 1);
+		int size = Math.Min((int)StringSize((std.@string*)ptr), limit - 1);
 		if (0 < size)
 		{
 			do
 			{
-				sbyte* ptr2 = StringAt((std.az*)ptr, (uint)num);
+				sbyte* ptr2 = StringAt((std.@string*)ptr, (uint)num);
 				*(sbyte*)((nint)buffer + num) = *ptr2;
 				num++;
 			}
@@ -1049,7 +1049,7 @@ internal partial class Module1
 
 	internal unsafe static int BytesAvailable(mpl.CrestronPassthroughSerialPort* e)
 	{
-		return (int)StringSize((std.az*)((nint)e + 76));
+		return (int)StringSize((std.@string*)((nint)e + 76));
 	}
 
 	internal static Socket CreateSocket(AddressFamily u, SocketType v, ProtocolType w)
@@ -1102,7 +1102,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static void PrintSelf(mpl.DigitalProjectioniVision20Projector* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.DigitalProjectioniVision20Projector* e, std.ostream* os, mpl.Indent indent)
 	{
 		ProjectorConnectionPrintSelf((mpl.ProjectorConnection*)e, os, indent);
 	}
@@ -1141,7 +1141,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void PrintSelf(mpl.F3Projector* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.F3Projector* e, std.ostream* os, mpl.Indent indent)
 	{
 		ProjectorConnectionPrintSelf((mpl.ProjectorConnection*)e, os, indent);
 	}
@@ -1180,7 +1180,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void PrintSelf(mpl.FTPClient* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.FTPClient* e, std.ostream* os, mpl.Indent indent)
 	{
 		ObjectPrintSelf((mpl.Object*)e, os, indent);
 	}
@@ -1254,9 +1254,9 @@ internal partial class Module1
 		return *(int*)((nint)e + 8);
 	}
 
-	internal unsafe static void SetAddress(mpl.TCPSocket* e, std.az* _arg)
+	internal unsafe static void SetAddress(mpl.TCPSocket* e, std.@string* _arg)
 	{
-		StringAssign((std.az*)((nint)e + 12), _arg);
+		StringAssign((std.@string*)((nint)e + 12), _arg);
 	}
 
 	internal unsafe static void SetTimeout(mpl.TCPSocket* e, int* _arg)
@@ -1339,7 +1339,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static void PrintSelf(mpl.HitachiCPSeriesProjector* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.HitachiCPSeriesProjector* e, std.ostream* os, mpl.Indent indent)
 	{
 		ProjectorConnectionPrintSelf((mpl.ProjectorConnection*)e, os, indent);
 	}
@@ -1488,19 +1488,19 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static void GetIPAddresses(mpl.NECNPRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static void GetIPAddresses(mpl.NECNPRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 	}
 
-	internal unsafe static void GetHostnames(mpl.NECNPRemoteDisplayInterface* e, std.fk* Hostnames)
+	internal unsafe static void GetHostnames(mpl.NECNPRemoteDisplayInterface* e, std.vector<std.@string>* Hostnames)
 	{
 	}
 
-	internal unsafe static void GetGroupIds(mpl.NECNPRemoteDisplayInterface* e, std.fl* GroupIds)
+	internal unsafe static void GetGroupIds(mpl.NECNPRemoteDisplayInterface* e, std.vector<int>* GroupIds)
 	{
 	}
 
-	internal unsafe static int UpdateIPAddresses(mpl.NECNPRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static int UpdateIPAddresses(mpl.NECNPRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 		return 46;
 	}
@@ -1510,7 +1510,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int GetGroupId(mpl.NECNPRemoteDisplayInterface* e, std.az* IPAddress, int* GroupId)
+	internal unsafe static int GetGroupId(mpl.NECNPRemoteDisplayInterface* e, std.@string* IPAddress, int* GroupId)
 	{
 		return 0;
 	}
@@ -1540,22 +1540,22 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SetWarpPoints(mpl.NECNPRemoteDisplayInterface* e, std.fk* IPAddresses, std.fm* X, std.fm* Y)
+	internal unsafe static int SetWarpPoints(mpl.NECNPRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, std.fm* X, std.fm* Y)
 	{
 		return 46;
 	}
 
-	internal unsafe static int SelectPoint(mpl.NECNPRemoteDisplayInterface* e, std.fk* IPAddresses, int point)
+	internal unsafe static int SelectPoint(mpl.NECNPRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, int point)
 	{
 		return 46;
 	}
 
-	internal unsafe static int MovePoint(mpl.NECNPRemoteDisplayInterface* e, std.fk* IPAddresses, int point, float x, float y)
+	internal unsafe static int MovePoint(mpl.NECNPRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, int point, float x, float y)
 	{
 		return 46;
 	}
 
-	internal unsafe static int ClearPoints(mpl.NECNPRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static int ClearPoints(mpl.NECNPRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 		return 46;
 	}
@@ -1565,12 +1565,12 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SetMeshData(mpl.NECNPRemoteDisplayInterface* e, sbyte* DNSAddress, std.az* ScreenType, std.fn* ScreenParams, int ScreenTriangleCount, float* ScreenMeshData, std.fo* CameraProjections, std.fl* ProjectorTriangleCount, std.fp* ProjectorCamIds, std.fq* ProjectorMeshData)
+	internal unsafe static int SetMeshData(mpl.NECNPRemoteDisplayInterface* e, sbyte* DNSAddress, std.@string* ScreenType, std.fn* ScreenParams, int ScreenTriangleCount, float* ScreenMeshData, std.fo* CameraProjections, std.vector<int>* ProjectorTriangleCount, std.fp* ProjectorCamIds, std.fq* ProjectorMeshData)
 	{
 		return 46;
 	}
 
-	internal unsafe static int SetBlendImage(mpl.NECNPRemoteDisplayInterface* e, sbyte* DNSAddress, mpl.ep* Image)
+	internal unsafe static int SetBlendImage(mpl.NECNPRemoteDisplayInterface* e, sbyte* DNSAddress, mpl.Image* Image)
 	{
 		return 46;
 	}
@@ -1595,7 +1595,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int DisplayImage(mpl.NECNPRemoteDisplayInterface* e, mpl.ep* Image, sbyte* DNSAddress, [MarshalAs(UnmanagedType.U1)] bool performSDKWarping)
+	internal unsafe static int DisplayImage(mpl.NECNPRemoteDisplayInterface* e, mpl.Image* Image, sbyte* DNSAddress, [MarshalAs(UnmanagedType.U1)] bool performSDKWarping)
 	{
 		return 46;
 	}
@@ -1605,7 +1605,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int SaveImage(mpl.NECNPRemoteDisplayInterface* e, mpl.ep* i, sbyte* p)
+	internal unsafe static int SaveImage(mpl.NECNPRemoteDisplayInterface* e, mpl.Image* i, sbyte* p)
 	{
 		return 1;
 	}
@@ -1684,7 +1684,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static void PrintSelf(mpl.NECNPRemoteDisplayInterface* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.NECNPRemoteDisplayInterface* e, std.ostream* os, mpl.Indent indent)
 	{
 		RemoteDisplayInterfacePrintSelf((mpl.RemoteDisplayInterface*)e, os, indent);
 	}
@@ -1719,7 +1719,7 @@ internal partial class Module1
 		delete((void*)*(int*)e);
 	}
 
-	internal unsafe static void Tidy(std.fk* e)
+	internal unsafe static void Tidy(std.vector<std.@string>* e)
 	{
 		int result = *(int*)((nint)e + 12);
 		if ((uint)result != 0u)
@@ -1730,8 +1730,8 @@ internal partial class Module1
 			{
 				do
 				{
-					StringDestroy((std.az*)num2);
-					num2 = (int)((std.az*)((nint)num2 + 28));
+					StringDestroy((std.@string*)num2);
+					num2 = (int)((std.@string*)((nint)num2 + 28));
 				}
 				while ((nint)num2 != (nint)num);
 			}
@@ -1767,7 +1767,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int GetBoundingBox(mpl.ep* e, int* i1, int* j1, int* i2, int* j2)
+	internal unsafe static int GetBoundingBox(mpl.Image* e, int* i1, int* j1, int* i2, int* j2)
 	{
 		*j2 = 0;
 		*i2 = 0;
@@ -1862,19 +1862,19 @@ internal partial class Module1
 		*(byte*)((nint)e + 14) = *(Foreground + 2);
 	}
 
-	internal unsafe static mpl.ep* NewImage()
+	internal unsafe static mpl.Image* NewImage()
 	{
-		mpl.ep* intPtr = (mpl.ep*)@new(28u);
+		mpl.Image* intPtr = (mpl.Image*)@new(28u);
 		bool flag = false;
 		try
 		{
 			if (intPtr != null)
 			{
-				mpl.ep* result = ImageConstruct(intPtr);
+				mpl.Image* result = ImageConstruct(intPtr);
 				flag = true;
 				return result;
 			}
-			mpl.ep* result2 = null;
+			mpl.Image* result2 = null;
 			flag = true;
 			return result2;
 		}
@@ -1887,16 +1887,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static boost.exception_detail.clone_base* Clone(boost.exception_detail.gi* e)
+	internal unsafe static boost.exception_detail.clone_base* Clone(boost.exception_detail.clone_impl* e)
 	{
-		boost.exception_detail.gi* intPtr = (boost.exception_detail.gi*)@new(100u);
+		boost.exception_detail.clone_impl* intPtr = (boost.exception_detail.clone_impl*)@new(100u);
 		bool flag = false;
-		boost.exception_detail.gi* ptr;
+		boost.exception_detail.clone_impl* ptr;
 		try
 		{
 			if (intPtr != null)
 			{
-				ptr = CloneImplConstruct(intPtr, (boost.exception_detail.gi*)((nint)e + -96));
+				ptr = CloneImplConstruct(intPtr, (boost.exception_detail.clone_impl*)((nint)e + -96));
 			}
 			else
 			{
@@ -1938,7 +1938,7 @@ internal partial class Module1
 		_atexit_m(&ExitHandlerD);
 	}
 
-	internal unsafe static int Allocate(mpl.ep* e)
+	internal unsafe static int Allocate(mpl.Image* e)
 	{
 		*(int*)((nint)e + 16) = *(int*)((nint)e + 24) * *(int*)((nint)e + 20);
 		return Allocate((mpl.eq*)e);
@@ -1960,9 +1960,9 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void Dispose(boost.detail.go* e)
+	internal unsafe static void Dispose(boost.detail.sp_counted_impl_pd* e)
 	{
-		boost.asio.detail.fs.do_init* ptr = (boost.asio.detail.fs.do_init*)*(int*)((nint)e + 12);
+		boost.asio.detail.winsock_init.do_init* ptr = (boost.asio.detail.winsock_init.do_init*)*(int*)((nint)e + 12);
 		if (ptr != null)
 		{
 			WSACleanup();
@@ -1970,7 +1970,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void* GetDeleter(boost.detail.go* e, type_info* i)
+	internal unsafe static void* GetDeleter(boost.detail.sp_counted_impl_pd* e, type_info* i)
 	{
 		return null;
 	}
@@ -1981,7 +1981,7 @@ internal partial class Module1
 		return Allocate((mpl.bh*)e);
 	}
 
-	internal unsafe static void DeleteWinsockInit(boost.asio.detail.fs.do_init* x)
+	internal unsafe static void DeleteWinsockInit(boost.asio.detail.winsock_init.do_init* x)
 	{
 		if (x != null)
 		{
@@ -2039,7 +2039,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static void PrintSelf(mpl.ProjectionDesignProjectorBase* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.ProjectionDesignProjectorBase* e, std.ostream* os, mpl.Indent indent)
 	{
 		ProjectorConnectionPrintSelf((mpl.ProjectorConnection*)e, os, indent);
 	}
@@ -2074,7 +2074,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int SetParameter(mpl.TCPSocket3* e, std.az* param, std.az* value)
+	internal unsafe static int SetParameter(mpl.TCPSocket3* e, std.@string* param, std.@string* value)
 	{
 		return TCPCommunicationSetParameter((mpl.TCPCommunication*)e, param, value);
 	}
@@ -2113,7 +2113,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int SetParameter(mpl.SerialPortThroughServer* e, std.az* param, std.az* value)
+	internal unsafe static int SetParameter(mpl.SerialPortThroughServer* e, std.@string* param, std.@string* value)
 	{
 		return SerialPortCommunicationSetParameter((mpl.SerialPortCommunication*)e, param, value);
 	}
@@ -2127,7 +2127,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void PrintSelf(mpl.SerialPortThroughServer* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.SerialPortThroughServer* e, std.ostream* os, mpl.Indent indent)
 	{
 		SerialPortCommunicationPrintSelf((mpl.SerialPortCommunication*)e, os, indent);
 	}
@@ -2221,15 +2221,15 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static void GetIPAddresses(mpl.SocketRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static void GetIPAddresses(mpl.SocketRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 	}
 
-	internal unsafe static void GetHostnames(mpl.SocketRemoteDisplayInterface* e, std.fk* Hostnames)
+	internal unsafe static void GetHostnames(mpl.SocketRemoteDisplayInterface* e, std.vector<std.@string>* Hostnames)
 	{
 	}
 
-	internal unsafe static void GetGroupIds(mpl.SocketRemoteDisplayInterface* e, std.fl* GroupIds)
+	internal unsafe static void GetGroupIds(mpl.SocketRemoteDisplayInterface* e, std.vector<int>* GroupIds)
 	{
 	}
 
@@ -2238,7 +2238,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int GetGroupId(mpl.SocketRemoteDisplayInterface* e, std.az* IPAddress, int* GroupId)
+	internal unsafe static int GetGroupId(mpl.SocketRemoteDisplayInterface* e, std.@string* IPAddress, int* GroupId)
 	{
 		return 0;
 	}
@@ -2268,22 +2268,22 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SetWarpPoints(mpl.SocketRemoteDisplayInterface* e, std.fk* IPAddresses, std.fm* X, std.fm* Y)
+	internal unsafe static int SetWarpPoints(mpl.SocketRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, std.fm* X, std.fm* Y)
 	{
 		return 46;
 	}
 
-	internal unsafe static int SelectPoint(mpl.SocketRemoteDisplayInterface* e, std.fk* IPAddresses, int point)
+	internal unsafe static int SelectPoint(mpl.SocketRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, int point)
 	{
 		return 46;
 	}
 
-	internal unsafe static int MovePoint(mpl.SocketRemoteDisplayInterface* e, std.fk* IPAddresses, int point, float x, float y)
+	internal unsafe static int MovePoint(mpl.SocketRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, int point, float x, float y)
 	{
 		return 46;
 	}
 
-	internal unsafe static int ClearPoints(mpl.SocketRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static int ClearPoints(mpl.SocketRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 		return 46;
 	}
@@ -2293,12 +2293,12 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SetMeshData(mpl.SocketRemoteDisplayInterface* e, sbyte* DNSAddress, std.az* ScreenType, std.fn* ScreenParams, int ScreenTriangleCount, float* ScreenMeshData, std.fo* CameraProjections, std.fl* ProjectorTriangleCount, std.fp* ProjectorCamIds, std.fq* ProjectorMeshData)
+	internal unsafe static int SetMeshData(mpl.SocketRemoteDisplayInterface* e, sbyte* DNSAddress, std.@string* ScreenType, std.fn* ScreenParams, int ScreenTriangleCount, float* ScreenMeshData, std.fo* CameraProjections, std.vector<int>* ProjectorTriangleCount, std.fp* ProjectorCamIds, std.fq* ProjectorMeshData)
 	{
 		return 46;
 	}
 
-	internal unsafe static int SetBlendImage(mpl.SocketRemoteDisplayInterface* e, sbyte* DNSAddress, mpl.ep* Image)
+	internal unsafe static int SetBlendImage(mpl.SocketRemoteDisplayInterface* e, sbyte* DNSAddress, mpl.Image* Image)
 	{
 		return 46;
 	}
@@ -2323,7 +2323,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int DisplayImage(mpl.SocketRemoteDisplayInterface* e, mpl.ep* Image, sbyte* DNSAddress, [MarshalAs(UnmanagedType.U1)] bool performSDKWarping)
+	internal unsafe static int DisplayImage(mpl.SocketRemoteDisplayInterface* e, mpl.Image* Image, sbyte* DNSAddress, [MarshalAs(UnmanagedType.U1)] bool performSDKWarping)
 	{
 		return 46;
 	}
@@ -2333,7 +2333,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SaveImage(mpl.SocketRemoteDisplayInterface* e, mpl.ep* i, sbyte* p)
+	internal unsafe static int SaveImage(mpl.SocketRemoteDisplayInterface* e, mpl.Image* i, sbyte* p)
 	{
 		return 1;
 	}
@@ -2421,15 +2421,15 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static void GetIPAddresses(mpl.WindowsRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static void GetIPAddresses(mpl.WindowsRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 	}
 
-	internal unsafe static void GetHostnames(mpl.WindowsRemoteDisplayInterface* e, std.fk* Hostnames)
+	internal unsafe static void GetHostnames(mpl.WindowsRemoteDisplayInterface* e, std.vector<std.@string>* Hostnames)
 	{
 	}
 
-	internal unsafe static void GetGroupIds(mpl.WindowsRemoteDisplayInterface* e, std.fl* GroupIds)
+	internal unsafe static void GetGroupIds(mpl.WindowsRemoteDisplayInterface* e, std.vector<int>* GroupIds)
 	{
 	}
 
@@ -2438,7 +2438,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int GetGroupId(mpl.WindowsRemoteDisplayInterface* e, std.az* IPAddress, int* GroupId)
+	internal unsafe static int GetGroupId(mpl.WindowsRemoteDisplayInterface* e, std.@string* IPAddress, int* GroupId)
 	{
 		return 0;
 	}
@@ -2468,22 +2468,22 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SetWarpPoints(mpl.WindowsRemoteDisplayInterface* e, std.fk* IPAddresses, std.fm* X, std.fm* Y)
+	internal unsafe static int SetWarpPoints(mpl.WindowsRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, std.fm* X, std.fm* Y)
 	{
 		return 46;
 	}
 
-	internal unsafe static int SelectPoint(mpl.WindowsRemoteDisplayInterface* e, std.fk* IPAddresses, int point)
+	internal unsafe static int SelectPoint(mpl.WindowsRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, int point)
 	{
 		return 46;
 	}
 
-	internal unsafe static int MovePoint(mpl.WindowsRemoteDisplayInterface* e, std.fk* IPAddresses, int point, float x, float y)
+	internal unsafe static int MovePoint(mpl.WindowsRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, int point, float x, float y)
 	{
 		return 46;
 	}
 
-	internal unsafe static int ClearPoints(mpl.WindowsRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static int ClearPoints(mpl.WindowsRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 		return 46;
 	}
@@ -2493,12 +2493,12 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SetMeshData(mpl.WindowsRemoteDisplayInterface* e, sbyte* DNSAddress, std.az* ScreenType, std.fn* ScreenParams, int ScreenTriangleCount, float* ScreenMeshData, std.fo* CameraProjections, std.fl* ProjectorTriangleCount, std.fp* ProjectorCamIds, std.fq* ProjectorMeshData)
+	internal unsafe static int SetMeshData(mpl.WindowsRemoteDisplayInterface* e, sbyte* DNSAddress, std.@string* ScreenType, std.fn* ScreenParams, int ScreenTriangleCount, float* ScreenMeshData, std.fo* CameraProjections, std.vector<int>* ProjectorTriangleCount, std.fp* ProjectorCamIds, std.fq* ProjectorMeshData)
 	{
 		return 46;
 	}
 
-	internal unsafe static int SetBlendImage(mpl.WindowsRemoteDisplayInterface* e, sbyte* DNSAddress, mpl.ep* Image)
+	internal unsafe static int SetBlendImage(mpl.WindowsRemoteDisplayInterface* e, sbyte* DNSAddress, mpl.Image* Image)
 	{
 		return 46;
 	}
@@ -2523,7 +2523,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int DisplayImage(mpl.WindowsRemoteDisplayInterface* e, mpl.ep* Image, sbyte* DNSAddress, [MarshalAs(UnmanagedType.U1)] bool performSDKWarping)
+	internal unsafe static int DisplayImage(mpl.WindowsRemoteDisplayInterface* e, mpl.Image* Image, sbyte* DNSAddress, [MarshalAs(UnmanagedType.U1)] bool performSDKWarping)
 	{
 		return 46;
 	}
@@ -2533,7 +2533,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SaveImage(mpl.WindowsRemoteDisplayInterface* e, mpl.ep* i, sbyte* p)
+	internal unsafe static int SaveImage(mpl.WindowsRemoteDisplayInterface* e, mpl.Image* i, sbyte* p)
 	{
 		return 1;
 	}
@@ -2567,7 +2567,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void PrintSelf(mpl.SocketRemoteDisplayInterface* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.SocketRemoteDisplayInterface* e, std.ostream* os, mpl.Indent indent)
 	{
 		RemoteDisplayInterfacePrintSelf((mpl.RemoteDisplayInterface*)e, os, indent);
 	}
@@ -2588,7 +2588,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void Free(hm* e)
+	internal unsafe static void Free(gcroot<BinaryWriter>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -2596,14 +2596,14 @@ internal partial class Module1
 		*(int*)e = 0;
 	}
 
-	internal unsafe static BinaryWriter GetTarget(hm* e)
+	internal unsafe static BinaryWriter GetTarget(gcroot<BinaryWriter>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
 		return (BinaryWriter)gCHandle.Target;
 	}
 
-	internal unsafe static BinaryReader GetTarget(hn* e)
+	internal unsafe static BinaryReader GetTarget(gcroot<BinaryReader>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -2611,7 +2611,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool Buy(std.fk* e, uint _Capacity)
+	internal unsafe static bool Buy(std.vector<std.@string>* e, uint _Capacity)
 	{
 		*(int*)((nint)e + 12) = 0;
 		*(int*)((nint)e + 16) = 0;
@@ -2624,7 +2624,7 @@ internal partial class Module1
 		{
 			ThrowLengthError();
 		}
-		std.az* result = AllocatorAllocate((std.gh*)((nint)e + 8), _Capacity);
+		std.@string* result = AllocatorAllocate((std.allocator<std.@string>*)((nint)e + 8), _Capacity);
 		*(int*)((nint)e + 12) = (int)result;
 		*(int*)((nint)e + 16) = (int)result;
 		*(int*)((nint)e + 20) = (int)((int)_Capacity * 28 + (nint)result);
@@ -2716,7 +2716,7 @@ internal partial class Module1
 		return port;
 	}
 
-	internal unsafe static Mutex GetTarget(hx* e)
+	internal unsafe static Mutex GetTarget(gcroot<Mutex>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -2753,7 +2753,7 @@ internal partial class Module1
 		*(int*)((nint)e + 8) = *_arg;
 	}
 
-	internal unsafe static void PrintSelf(mpl.TCPSocket* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.TCPSocket* e, std.ostream* os, mpl.Indent indent)
 	{
 		ObjectPrintSelf((mpl.Object*)e, os, indent);
 	}
@@ -2764,14 +2764,14 @@ internal partial class Module1
 		{
 			try
 			{
-				GetTarget((ic*)((nint)e + 48)).Shutdown(SocketShutdown.Both);
+				GetTarget((gcroot<Socket>*)((nint)e + 48)).Shutdown(SocketShutdown.Both);
 			}
 			catch (SocketException)
 			{
 				// A socket that is not connected cannot be shut down; it is closed all the same.
 			}
-			GetTarget((ic*)((nint)e + 48)).Close();
-			SetTarget((ic*)((nint)e + 48), null);
+			GetTarget((gcroot<Socket>*)((nint)e + 48)).Close();
+			SetTarget((gcroot<Socket>*)((nint)e + 48), null);
 		}
 		catch (Exception)
 		{
@@ -2780,7 +2780,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static ic* SetTarget(ic* e, Socket t)
+	internal unsafe static gcroot<Socket>* SetTarget(gcroot<Socket>* e, Socket t)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -2788,7 +2788,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static Socket GetTarget(ic* e)
+	internal unsafe static Socket GetTarget(gcroot<Socket>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -2826,7 +2826,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int SetParameter(mpl.TCPSocket2* e, std.az* param, std.az* value)
+	internal unsafe static int SetParameter(mpl.TCPSocket2* e, std.@string* param, std.@string* value)
 	{
 		return TCPCommunicationSetParameter((mpl.TCPCommunication*)e, param, value);
 	}
@@ -2840,7 +2840,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void PrintSelf(mpl.TCPSocket2* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.TCPSocket2* e, std.ostream* os, mpl.Indent indent)
 	{
 		TCPCommunicationPrintSelf((mpl.TCPCommunication*)e, os, indent);
 	}
@@ -2882,7 +2882,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void Free(ig* e)
+	internal unsafe static void Free(gcroot<mpl.SocketData>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -2890,7 +2890,7 @@ internal partial class Module1
 		*(int*)e = 0;
 	}
 
-	internal unsafe static mpl.SocketData GetTarget(ig* e)
+	internal unsafe static mpl.SocketData GetTarget(gcroot<mpl.SocketData>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -2941,7 +2941,7 @@ internal partial class Module1
 		return new EventWaitHandle(u, v);
 	}
 
-	internal unsafe static void PrintSelf(mpl.TCPSocket3* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.TCPSocket3* e, std.ostream* os, mpl.Indent indent)
 	{
 		TCPCommunicationPrintSelf((mpl.TCPCommunication*)e, os, indent);
 	}
@@ -3057,19 +3057,19 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static void GetIPAddresses(mpl.VistaRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static void GetIPAddresses(mpl.VistaRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 	}
 
-	internal unsafe static void GetHostnames(mpl.VistaRemoteDisplayInterface* e, std.fk* Hostnames)
+	internal unsafe static void GetHostnames(mpl.VistaRemoteDisplayInterface* e, std.vector<std.@string>* Hostnames)
 	{
 	}
 
-	internal unsafe static void GetGroupIds(mpl.VistaRemoteDisplayInterface* e, std.fl* GroupIds)
+	internal unsafe static void GetGroupIds(mpl.VistaRemoteDisplayInterface* e, std.vector<int>* GroupIds)
 	{
 	}
 
-	internal unsafe static int UpdateIPAddresses(mpl.VistaRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static int UpdateIPAddresses(mpl.VistaRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 		return 46;
 	}
@@ -3079,7 +3079,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int GetGroupId(mpl.VistaRemoteDisplayInterface* e, std.az* IPAddress, int* GroupId)
+	internal unsafe static int GetGroupId(mpl.VistaRemoteDisplayInterface* e, std.@string* IPAddress, int* GroupId)
 	{
 		return 0;
 	}
@@ -3109,22 +3109,22 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SetWarpPoints(mpl.VistaRemoteDisplayInterface* e, std.fk* IPAddresses, std.fm* X, std.fm* Y)
+	internal unsafe static int SetWarpPoints(mpl.VistaRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, std.fm* X, std.fm* Y)
 	{
 		return 46;
 	}
 
-	internal unsafe static int SelectPoint(mpl.VistaRemoteDisplayInterface* e, std.fk* IPAddresses, int point)
+	internal unsafe static int SelectPoint(mpl.VistaRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, int point)
 	{
 		return 46;
 	}
 
-	internal unsafe static int MovePoint(mpl.VistaRemoteDisplayInterface* e, std.fk* IPAddresses, int point, float x, float y)
+	internal unsafe static int MovePoint(mpl.VistaRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses, int point, float x, float y)
 	{
 		return 46;
 	}
 
-	internal unsafe static int ClearPoints(mpl.VistaRemoteDisplayInterface* e, std.fk* IPAddresses)
+	internal unsafe static int ClearPoints(mpl.VistaRemoteDisplayInterface* e, std.vector<std.@string>* IPAddresses)
 	{
 		return 46;
 	}
@@ -3134,12 +3134,12 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SetMeshData(mpl.VistaRemoteDisplayInterface* e, sbyte* DNSAddress, std.az* ScreenType, std.fn* ScreenParams, int ScreenTriangleCount, float* ScreenMeshData, std.fo* CameraProjections, std.fl* ProjectorTriangleCount, std.fp* ProjectorCamIds, std.fq* ProjectorMeshData)
+	internal unsafe static int SetMeshData(mpl.VistaRemoteDisplayInterface* e, sbyte* DNSAddress, std.@string* ScreenType, std.fn* ScreenParams, int ScreenTriangleCount, float* ScreenMeshData, std.fo* CameraProjections, std.vector<int>* ProjectorTriangleCount, std.fp* ProjectorCamIds, std.fq* ProjectorMeshData)
 	{
 		return 46;
 	}
 
-	internal unsafe static int SetBlendImage(mpl.VistaRemoteDisplayInterface* e, sbyte* DNSAddress, mpl.ep* Image)
+	internal unsafe static int SetBlendImage(mpl.VistaRemoteDisplayInterface* e, sbyte* DNSAddress, mpl.Image* Image)
 	{
 		return 46;
 	}
@@ -3164,7 +3164,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int DisplayImage(mpl.VistaRemoteDisplayInterface* e, mpl.ep* Image, sbyte* DNSAddress, [MarshalAs(UnmanagedType.U1)] bool performSDKWarping)
+	internal unsafe static int DisplayImage(mpl.VistaRemoteDisplayInterface* e, mpl.Image* Image, sbyte* DNSAddress, [MarshalAs(UnmanagedType.U1)] bool performSDKWarping)
 	{
 		return 46;
 	}
@@ -3174,7 +3174,7 @@ internal partial class Module1
 		return 46;
 	}
 
-	internal unsafe static int SaveImage(mpl.VistaRemoteDisplayInterface* e, mpl.ep* i, sbyte* p)
+	internal unsafe static int SaveImage(mpl.VistaRemoteDisplayInterface* e, mpl.Image* i, sbyte* p)
 	{
 		return 1;
 	}
@@ -3254,7 +3254,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static void PrintSelf(mpl.VistaRemoteDisplayInterface* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.VistaRemoteDisplayInterface* e, std.ostream* os, mpl.Indent indent)
 	{
 		RemoteDisplayInterfacePrintSelf((mpl.RemoteDisplayInterface*)e, os, indent);
 	}
@@ -3334,12 +3334,12 @@ internal partial class Module1
 		GenericCategory20 = GenericCategory();
 	}
 
-	internal unsafe static void PrintSelf(mpl.WindowsRemoteDisplayInterface* e, std.ba* os, mpl.Indent indent)
+	internal unsafe static void PrintSelf(mpl.WindowsRemoteDisplayInterface* e, std.ostream* os, mpl.Indent indent)
 	{
 		RemoteDisplayInterfacePrintSelf((mpl.RemoteDisplayInterface*)e, os, indent);
 	}
 
-	internal unsafe static std.fk* Assign(std.fk* e, std.fk* _Right)
+	internal unsafe static std.vector<std.@string>* Assign(std.vector<std.@string>* e, std.vector<std.@string>* _Right)
 	{
 		if ((nint)e != (nint)_Right)
 		{
@@ -3357,15 +3357,15 @@ internal partial class Module1
 				int num6 = (num4 - num5) / 28;
 				if ((uint)num3 <= (uint)num6)
 				{
-					std.az* ptr = CopyStrings((std.az*)num2, (std.az*)num, (std.az*)num5);
-					std.az* ptr2 = (std.az*)*(int*)((nint)e + 16);
-					std.az* ptr3 = ptr;
+					std.@string* ptr = CopyStrings((std.@string*)num2, (std.@string*)num, (std.@string*)num5);
+					std.@string* ptr2 = (std.@string*)*(int*)((nint)e + 16);
+					std.@string* ptr3 = ptr;
 					if ((nint)ptr != (nint)ptr2)
 					{
 						do
 						{
 							StringDestroy(ptr3);
-							ptr3 = (std.az*)((nint)ptr3 + 28);
+							ptr3 = (std.@string*)((nint)ptr3 + 28);
 						}
 						while ((nint)ptr3 != (nint)ptr2);
 					}
@@ -3386,21 +3386,21 @@ internal partial class Module1
 					{
 						int num8 = *(int*)((nint)_Right + 12);
 						int num9 = num6 * 28 + num8;
-						CopyStrings((std.az*)num8, (std.az*)num9, (std.az*)num5);
+						CopyStrings((std.@string*)num8, (std.@string*)num9, (std.@string*)num5);
 						*(int*)((nint)e + 16) = VectorUninitializedCopy(e, num9, *(int*)((nint)_Right + 16), *(int*)((nint)e + 16));
 					}
 					else
 					{
 						if (num5 != 0)
 						{
-							std.az* ptr4 = (std.az*)num4;
-							std.az* ptr5 = (std.az*)num5;
+							std.@string* ptr4 = (std.@string*)num4;
+							std.@string* ptr5 = (std.@string*)num5;
 							if ((nint)ptr5 != (nint)ptr4)
 							{
 								do
 								{
 									StringDestroy(ptr5);
-									ptr5 = (std.az*)((nint)ptr5 + 28);
+									ptr5 = (std.@string*)((nint)ptr5 + 28);
 								}
 								while ((nint)ptr5 != (nint)ptr4);
 							}
@@ -3458,27 +3458,27 @@ internal partial class Module1
 		return new mpl.WindowsReachabilityChecker();
 	}
 
-	internal unsafe static std.az* CopyStrings(std.az* _First, std.az* _Last, std.az* _Dest)
+	internal unsafe static std.@string* CopyStrings(std.@string* _First, std.@string* _Last, std.@string* _Dest)
 	{
-		std.az* value = (std.az*)(((nint)_Last - (nint)_First) / 28 * 28 + (nint)_Dest);
-		std.az* ptr = _First;
+		std.@string* value = (std.@string*)(((nint)_Last - (nint)_First) / 28 * 28 + (nint)_Dest);
+		std.@string* ptr = _First;
 		if ((nint)_First != (nint)_Last)
 		{
-			std.az* ptr2 = (std.az*)((nint)_Dest - (nint)_First);
+			std.@string* ptr2 = (std.@string*)((nint)_Dest - (nint)_First);
 			do
 			{
-				StringAssign((std.az*)((nint)ptr2 + (nint)ptr), ptr);
-				ptr = (std.az*)((nint)ptr + 28);
+				StringAssign((std.@string*)((nint)ptr2 + (nint)ptr), ptr);
+				ptr = (std.@string*)((nint)ptr + 28);
 			}
 			while ((nint)ptr != (nint)_Last);
 		}
 		return value;
 	}
 
-	internal unsafe static void Construct(std.gh* e, std.az* _Ptr, std.az* _Val)
+	internal unsafe static void Construct(std.allocator<std.@string>* e, std.@string* _Ptr, std.@string* _Val)
 	{
 		void* ptr = (void*)_Ptr;
-		std.az* ptr2 = _Ptr;
+		std.@string* ptr2 = _Ptr;
 		bool flag = false;
 		try
 		{
@@ -3542,34 +3542,34 @@ internal partial class Module1
 
 	internal static void ResetInitializedPerAppDomain()
 	{
-		InitializedPerAppDomain = b.Progress.State.Uninitialized;
+		InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetInitializedNative()
 	{
-		InitializedNative = b.Progress.State.Uninitialized;
+		InitializedNative = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetInitializedPerProcess()
 	{
-		InitializedPerProcess = b.Progress.State.Uninitialized;
+		InitializedPerProcess = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
 	internal static void ResetInitializedVtables()
 	{
-		InitializedVtables = b.Progress.State.Uninitialized;
+		InitializedVtables = CrtImplementationDetails.Progress.State.Uninitialized;
 	}
 
-	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* e)
+	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* e)
 	{
-		SetTarget((io*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetTarget((gcroot<string>*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		_InitializeDefaultAppDomain();
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void InitializeUninitializer(b.LanguageSupport* e)
+	internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* e)
 	{
-		SetTarget((io*)e, "The C++ module failed to load during registration for the unload events.\n");
+		SetTarget((gcroot<string>*)e, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(new EventHandler(DomainUnload));
 	}
 
@@ -3609,7 +3609,7 @@ internal partial class Module1
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal unsafe static void Cleanup(b.LanguageSupport* e, Exception innerException)
+	internal unsafe static void Cleanup(CrtImplementationDetails.LanguageSupport* e, Exception innerException)
 	{
 		try
 		{
@@ -3632,13 +3632,13 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal unsafe static void Initialize(b.LanguageSupport* e)
+	internal unsafe static void Initialize(CrtImplementationDetails.LanguageSupport* e)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetTarget((io*)e, "The C++ module failed to load.\n");
+			SetTarget((gcroot<string>*)e, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -3656,7 +3656,7 @@ internal partial class Module1
 			{
 				Cleanup(e, ex);
 			}
-			ThrowModuleLoadException(GetTarget((io*)e), ex);
+			ThrowModuleLoadException(GetTarget((gcroot<string>*)e), ex);
 		}
 		catch
 		{
@@ -3664,23 +3664,23 @@ internal partial class Module1
 			{
 				Cleanup(e, null);
 			}
-			ThrowModuleLoadException(GetTarget((io*)e), (Exception)null);
+			ThrowModuleLoadException(GetTarget((gcroot<string>*)e), (Exception)null);
 		}
 	}
 
-	internal unsafe static b.LanguageSupport* Construct(b.LanguageSupport* e)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* Construct(CrtImplementationDetails.LanguageSupport* e)
 	{
-		Construct((io*)e);
+		Construct((gcroot<string>*)e);
 		return e;
 	}
 
-	internal unsafe static void Destroy(b.LanguageSupport* e)
+	internal unsafe static void Destroy(CrtImplementationDetails.LanguageSupport* e)
 	{
-		Free((io*)e);
+		Free((gcroot<string>*)e);
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static io* Construct(io* e)
+	internal unsafe static gcroot<string>* Construct(gcroot<string>* e)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)e = (int)value;
@@ -3688,7 +3688,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void Free(io* e)
+	internal unsafe static void Free(gcroot<string>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -3697,7 +3697,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static io* SetTarget(io* e, string t)
+	internal unsafe static gcroot<string>* SetTarget(gcroot<string>* e, string t)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -3705,7 +3705,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static string GetTarget(io* e)
+	internal unsafe static string GetTarget(gcroot<string>* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -3821,7 +3821,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]

@@ -98,7 +98,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern mpl.ep* ImageConstruct(mpl.ep* p0);
+	public unsafe static extern mpl.Image* ImageConstruct(mpl.Image* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -148,7 +148,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern boost.exception_detail.gi* CloneImplConstruct(boost.exception_detail.gi* p0, boost.exception_detail.gi* p1);
+	public unsafe static extern boost.exception_detail.clone_impl* CloneImplConstruct(boost.exception_detail.clone_impl* p0, boost.exception_detail.clone_impl* p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -163,17 +163,17 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.az* AllocatorAllocate(std.gh* p0, uint p1);
+	public unsafe static extern std.@string* AllocatorAllocate(std.allocator<std.@string>* p0, uint p1);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void VectorClear(std.fk* p0);
+	public unsafe static extern void VectorClear(std.vector<std.@string>* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int VectorUninitializedCopy(std.fk* p0, int p1, int p2, int p3);
+	public unsafe static extern int VectorUninitializedCopy(std.vector<std.@string>* p0, int p1, int p2, int p3);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -210,7 +210,7 @@ internal partial class Module1
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.ThisCall, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void _Initialize(b.LanguageSupport* p0);
+	public unsafe static extern void _Initialize(CrtImplementationDetails.LanguageSupport* p0);
 
 	[DllImport("mplControl.dll", CallingConvention=CallingConvention.Cdecl, SetLastError=true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]

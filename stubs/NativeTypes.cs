@@ -3,13 +3,9 @@
 // struct; none of their layouts is known or needed here.
 #pragma warning disable CS0436
 
-struct hm { }
-struct hn { }
-struct hx { }
-struct ic { }
-struct ig { }
+// A native slot holding the handle of a managed T.
+struct gcroot<T> { }
 struct ih { }
-struct io { }
 struct HKEY__ { }
 struct HINSTANCE__ { }
 struct WSAData { }
@@ -27,48 +23,47 @@ enum __enative_startup_state
 
 namespace std
 {
-	struct az { }
-	struct ba { }
-	struct bb { }
-	struct bc { }
-	struct bd { }
-	struct be { }
+	struct allocator<T> { }
 	struct bf { }
-	struct bg { }
-	struct cz { }
 	struct exception { }
-	struct fk { }
-	struct fl { }
+	struct fstream { }
 	struct fm { }
 	struct fn { }
 	struct fo { }
 	struct fp { }
 	struct fq { }
 	struct gf { }
-	struct gh { }
 	struct ii { }
+	struct ios { }
 	struct ios_base { }
 	struct locale { internal struct id { } }
 	struct logic_error { }
+	struct ostream { }
+	struct ostringstream { }
 	struct ostrstream { }
 	struct runtime_error { }
+	struct @string { }
+	struct streambuf { }
+	struct stringstream { }
 	struct strstreambuf { }
+	struct vector<T> { }
+	struct wstring { }
 }
 
 namespace boost
 {
 	namespace asio.detail
 	{
-		struct fs { internal struct do_init { } }
+		struct winsock_init { internal struct do_init { } }
 	}
 	namespace detail
 	{
-		struct go { }
+		struct sp_counted_impl_pd { }
 	}
 	namespace exception_detail
 	{
 		struct clone_base { }
-		struct gi { }
+		struct clone_impl { }
 	}
 	namespace system
 	{
@@ -88,6 +83,7 @@ namespace mpl
 	struct FTPClient { }
 	struct HardwareObject { }
 	struct HitachiCPSeriesProjector { }
+	struct Image { }
 	struct Indent { }
 	struct InterfaceToCameraServer { }
 	struct ManagedCommunicationForTCPOrSerialServerWrapper { }
@@ -111,13 +107,12 @@ namespace mpl
 	struct VistaRemoteDisplayInterface { }
 	struct WindowsRemoteDisplayInterface { }
 	struct bh { }
-	struct ep { }
 	struct eq { }
 	struct gc { }
 	struct gd { }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
 	struct LanguageSupport { }
 	struct ThisModule { }

@@ -20,11 +20,11 @@ public sealed unsafe class ModuleLog : IDisposable
     public ModuleLog()
     {
         sbyte* block = (sbyte*)Module1.@new(8);
-        Module1.Construct((io*)block);
+        Module1.Construct((gcroot<string>*)block);
         GCHandle mutex = GCHandle.FromIntPtr(new IntPtr(*(int*)block));
         mutex.Target = new Mutex();
-        Module1.Construct((io*)(block + 4));
-        Module1.SetTarget((io*)(block + 4), File);
+        Module1.Construct((gcroot<string>*)(block + 4));
+        Module1.SetTarget((gcroot<string>*)(block + 4), File);
         Module1.LogMgdObjects = block;
         System.Console.SetOut(TextWriter.Synchronized(Console));
     }
@@ -122,16 +122,16 @@ public unsafe class MplControlTests : IClassFixture<ModuleLog>
     [Fact]
     public void ALogFileThatCannotBeOpenedLeavesTheMutexFree()
     {
-        Module1.SetTarget((io*)(Module1.LogMgdObjects + 4), Path.GetTempPath());
+        Module1.SetTarget((gcroot<string>*)(Module1.LogMgdObjects + 4), Path.GetTempPath());
         try
         {
             logger.log("camera 6 lost", false);
         }
         finally
         {
-            Module1.SetTarget((io*)(Module1.LogMgdObjects + 4), m_Log.File);
+            Module1.SetTarget((gcroot<string>*)(Module1.LogMgdObjects + 4), m_Log.File);
         }
-        Mutex mutex = Module1.GetTarget((hx*)Module1.LogMgdObjects);
+        Mutex mutex = Module1.GetTarget((gcroot<Mutex>*)Module1.LogMgdObjects);
         Assert.True(System.Threading.Tasks.Task.Run(() => mutex.WaitOne(0) && ReleaseMutex(mutex)).Result);
     }
 
@@ -210,10 +210,10 @@ public unsafe class MplControlTests : IClassFixture<ModuleLog>
     public void TheHandleHelpersKeepTheirTargetUntilFreed()
     {
         int slot;
-        Module1.Construct((io*)&slot);
-        Module1.SetTarget((io*)&slot, "camera 3");
-        Assert.Equal("camera 3", Module1.GetTarget((io*)&slot));
-        Module1.Free((io*)&slot);
+        Module1.Construct((gcroot<string>*)&slot);
+        Module1.SetTarget((gcroot<string>*)&slot, "camera 3");
+        Assert.Equal("camera 3", Module1.GetTarget((gcroot<string>*)&slot));
+        Module1.Free((gcroot<string>*)&slot);
         Assert.Equal(0, slot);
     }
 }

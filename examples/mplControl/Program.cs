@@ -13,11 +13,11 @@ unsafe class Program
     static void Main(string[] args)
     {
         sbyte* block = (sbyte*)Module1.@new(8);
-        Module1.Construct((io*)block);
+        Module1.Construct((gcroot<string>*)block);
         GCHandle mutex = GCHandle.FromIntPtr(new IntPtr(*(int*)block));
         mutex.Target = new Mutex();
-        Module1.Construct((io*)(block + 4));
-        Module1.SetTarget((io*)(block + 4), args.Length > 0 ? args[0] : "mplControl.log");
+        Module1.Construct((gcroot<string>*)(block + 4));
+        Module1.SetTarget((gcroot<string>*)(block + 4), args.Length > 0 ? args[0] : "mplControl.log");
         Module1.LogMgdObjects = block;
 
         int port = Module1.GetFreeTcpPort();

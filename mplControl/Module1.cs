@@ -1025,16 +1025,15 @@ internal partial class Module1
 
 	internal unsafe static int Read(mpl.CrestronPassthroughSerialPort* e, void* buffer, int limit)
 	{
-		mpl.CrestronPassthroughSerialPort* ptr = (mpl.CrestronPassthroughSerialPort*)((nint)e + 76);
+		std.@string* ptr = (std.@string*)((nint)e + 76);
 		int num = 0;
 		// At most limit - 1 bytes are copied, so the terminating zero stays inside the buffer.
-		int size = Math.Min((int)StringSize((std.@string*)ptr), limit - 1);
+		int size = Math.Min((int)StringSize(ptr), limit - 1);
 		if (0 < size)
 		{
 			do
 			{
-				sbyte* ptr2 = StringAt((std.@string*)ptr, (uint)num);
-				*(sbyte*)((nint)buffer + num) = *ptr2;
+				*(sbyte*)((nint)buffer + num) = *StringAt(ptr, (uint)num);
 				num++;
 			}
 			while (num < size);
@@ -2590,24 +2589,18 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void Free(gcroot<BinaryWriter>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Free();
 		*(int*)e = 0;
 	}
 
 	internal unsafe static BinaryWriter GetTarget(gcroot<BinaryWriter>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		return (BinaryWriter)gCHandle.Target;
+		return (BinaryWriter)GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Target;
 	}
 
 	internal unsafe static BinaryReader GetTarget(gcroot<BinaryReader>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		return (BinaryReader)gCHandle.Target;
+		return (BinaryReader)GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Target;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -2668,12 +2661,12 @@ internal partial class Module1
 
 	internal static BinaryWriter CreateBinaryWriter(NetworkStream u)
 	{
-		return new BinaryWriter((Stream)u);
+		return new BinaryWriter(u);
 	}
 
 	internal static BinaryReader CreateBinaryReader(NetworkStream u)
 	{
-		return new BinaryReader((Stream)u);
+		return new BinaryReader(u);
 	}
 
 	internal unsafe static string CreateString(sbyte* u)
@@ -2683,12 +2676,12 @@ internal partial class Module1
 
 	internal static BinaryWriter CreateFileBinaryWriter(FileStream u)
 	{
-		return new BinaryWriter((Stream)u);
+		return new BinaryWriter(u);
 	}
 
 	internal static System.Timers.Timer CreateTimer(int u)
 	{
-		return new System.Timers.Timer((double)u);
+		return new System.Timers.Timer(u);
 	}
 
 	internal unsafe static AsyncCallback CreateAsyncCallback(delegate*<System.IAsyncResult, void> u)
@@ -2711,16 +2704,14 @@ internal partial class Module1
 		Socket socket = CreateSocket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 		IPEndPoint localEP = CreateIPEndPoint(IPAddress.Any, 0);
 		socket.Bind(localEP);
-		int port = ((IPEndPoint)(object)socket.LocalEndPoint).Port;
+		int port = ((IPEndPoint)socket.LocalEndPoint).Port;
 		socket.Close();
 		return port;
 	}
 
 	internal unsafe static Mutex GetTarget(gcroot<Mutex>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		return (Mutex)gCHandle.Target;
+		return (Mutex)GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Target;
 	}
 
 	internal static Mutex CreateMutex([MarshalAs(UnmanagedType.U1)] bool u)
@@ -2782,17 +2773,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static gcroot<Socket>* SetTarget(gcroot<Socket>* e, Socket t)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)e));
+		handle.Target = t;
 		return e;
 	}
 
 	internal unsafe static Socket GetTarget(gcroot<Socket>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		return (Socket)gCHandle.Target;
+		return (Socket)GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Target;
 	}
 
 	internal unsafe static std.ios_base* Hex(std.ios_base* _Iosbase)
@@ -2884,25 +2872,19 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void Free(gcroot<mpl.SocketData>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Free();
 		*(int*)e = 0;
 	}
 
 	internal unsafe static mpl.SocketData GetTarget(gcroot<mpl.SocketData>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		return (mpl.SocketData)gCHandle.Target;
+		return (mpl.SocketData)GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Target;
 	}
 
 	[DebuggerStepThrough]
 	internal unsafe static void Free(ih* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Free();
 		*(int*)e = 0;
 	}
 
@@ -2954,11 +2936,9 @@ internal partial class Module1
 		{
 			if (intPtr != null)
 			{
-				IntPtr intPtr2 = (IntPtr)GCHandle.Alloc(null);
-				*(int*)intPtr = (int)intPtr2;
-				mpl.ManagedCommunicationForTCPOrSerialServerWrapper* result = intPtr;
+				*(int*)intPtr = (int)(IntPtr)GCHandle.Alloc(null);
 				flag = true;
-				return result;
+				return intPtr;
 			}
 			mpl.ManagedCommunicationForTCPOrSerialServerWrapper* result2 = null;
 			flag = true;
@@ -3420,7 +3400,7 @@ internal partial class Module1
 
 	internal static BinaryReader CreateFileBinaryReader(FileStream u)
 	{
-		return new BinaryReader((Stream)u);
+		return new BinaryReader(u);
 	}
 
 	internal unsafe static Exception CreateExceptionFromMessage(sbyte* u)
@@ -3445,7 +3425,7 @@ internal partial class Module1
 
 	internal static TcpChannel CreateTcpChannel(ListDictionary u, BinaryClientFormatterSinkProvider v, BinaryServerFormatterSinkProvider w)
 	{
-		return new TcpChannel((System.Collections.IDictionary)u, (IClientChannelSinkProvider)v, (IServerChannelSinkProvider)w);
+		return new TcpChannel(u, v, w);
 	}
 
 	internal unsafe static string ToManagedWideString(char* u)
@@ -3477,8 +3457,6 @@ internal partial class Module1
 
 	internal unsafe static void Construct(std.allocator<std.@string>* e, std.@string* _Ptr, std.@string* _Val)
 	{
-		void* ptr = (void*)_Ptr;
-		std.@string* ptr2 = _Ptr;
 		bool flag = false;
 		try
 		{
@@ -3494,7 +3472,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				delete((void*)ptr2, ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -3682,34 +3660,28 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static gcroot<string>* Construct(gcroot<string>* e)
 	{
-		IntPtr value = (IntPtr)GCHandle.Alloc(null);
-		*(int*)e = (int)value;
+		*(int*)e = (int)(IntPtr)GCHandle.Alloc(null);
 		return e;
 	}
 
 	[DebuggerStepThrough]
 	internal unsafe static void Free(gcroot<string>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Free();
 		*(int*)e = 0;
 	}
 
 	[DebuggerStepThrough]
 	internal unsafe static gcroot<string>* SetTarget(gcroot<string>* e, string t)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)e));
+		handle.Target = t;
 		return e;
 	}
 
 	internal unsafe static string GetTarget(gcroot<string>* e)
 	{
-		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		return (string)gCHandle.Target;
+		return (string)GCHandle.FromIntPtr(new IntPtr(*(int*)e)).Target;
 	}
 
 	[DebuggerStepThrough]
@@ -3717,9 +3689,7 @@ internal partial class Module1
 	{
 		if (LockHandle != null)
 		{
-			IntPtr ptr = new IntPtr(LockHandle);
-			GCHandle obj = GCHandle.FromIntPtr(ptr);
-			return (ValueType)obj;
+			return GCHandle.FromIntPtr(new IntPtr(LockHandle));
 		}
 		return null;
 	}
@@ -3791,12 +3761,10 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (InitializeLock() == flag)
+		if (InitializeLock())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
 			__onexitend_m = __onexitbegin_m;
 			__exit_list_size = 32u;
 			result = 1;
@@ -3807,11 +3775,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (InitializeLock() == flag)
+		if (InitializeLock())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32u;
 		}
@@ -3827,9 +3793,6 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static delegate*<void*> ResolveMethod(delegate*<void*> methodToken)
 	{
-		ModuleHandle moduleHandle = GetThisModuleHandle();
-		RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
-		IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
-		return (delegate*<void*>)functionPointer.ToPointer();
+		return (delegate*<void*>)GetThisModuleHandle().ResolveMethodHandle((int)methodToken).GetFunctionPointer().ToPointer();
 	}
 }

@@ -54,7 +54,7 @@ class ServerTCPPorts
         {
             // Loops until Accept throws, for example when the listening socket is closed; the
             // exception ends the accept loop.
-            while (true != (bool)false)
+            while (true)
             {
                 Console.WriteLine("Waiting for client connection.");
                 acceptedClient = serversock.Accept();

@@ -1721,18 +1721,18 @@ internal partial class Module1
 	internal unsafe static void Tidy(std.vector<std.@string>* e)
 	{
 		int result = *(int*)((nint)e + 12);
-		if ((uint)result != 0u)
+		if (result != 0)
 		{
 			int num = *(int*)((nint)e + 16);
-			int num2 = (int)result;
-			if ((nint)num2 != (nint)num)
+			int num2 = result;
+			if (num2 != num)
 			{
 				do
 				{
 					StringDestroy((std.@string*)num2);
 					num2 = (int)((std.@string*)((nint)num2 + 28));
 				}
-				while ((nint)num2 != (nint)num);
+				while (num2 != num);
 			}
 			delete((void*)*(int*)((nint)e + 12));
 		}
@@ -2549,16 +2549,16 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsLocalHost(mpl.SocketRemoteDisplayInterface* e, sbyte* DNSAddress)
 	{
-		string strA = ToManagedString(DNSAddress);
+		string address = ToManagedString(DNSAddress);
 		string hostName = Dns.GetHostName();
-		if (string.Compare(strA, hostName) == 0)
+		if (string.Compare(address, hostName) == 0)
 		{
 			return true;
 		}
 		IPAddress[] addressList = Dns.GetHostEntry(hostName).AddressList;
 		for (int num = 0; num < addressList.Length; num++)
 		{
-			if (string.Compare(strA, addressList[num].ToString()) == 0)
+			if (string.Compare(address, addressList[num].ToString()) == 0)
 			{
 				return true;
 			}
@@ -3493,7 +3493,7 @@ internal partial class Module1
 
 	internal unsafe static int DefaultDomainCallback(void* cookie)
 	{
-		GC.KeepAlive(2147483647);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
